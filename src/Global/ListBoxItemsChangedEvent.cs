@@ -1,0 +1,3 @@
+namespace Oraculo.Global {
+    public delegate void ListBoxItemsChangedEvent();
+}

@@ -1,0 +1,5 @@
+using System.Data;
+
+namespace Oraculo.Telas {
+    public delegate void EventHandler(DataTable data);
+}

@@ -1,0 +1,3 @@
+namespace Oraculo.Tests {
+    enum ANOVATests { OneWay, RepeatedMeasures, TwoWay }
+}

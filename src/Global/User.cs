@@ -46,7 +46,7 @@ namespace Oraculo.Global {
             if (Name == devUser && Password == devPassword) { return true; }
 
             var builder = new MySqlConnectionStringBuilder();
-            builder.Server = "203.0.113.10";
+            builder.Server = System.Configuration.ConfigurationManager.AppSettings["DatabaseServer"];
             builder.Port = 3306;
             builder.UserID = "<DB_USER>";
             builder.Password = "<DB_PASSWORD>";

@@ -1,5 +1,4 @@
 using ExcelDataReader;
-using Oraculo.DAO;
 using Oraculo.Global;
 using System;
 using System.ComponentModel;
@@ -48,7 +47,7 @@ namespace Oraculo.Telas
         /// <summary>
         /// Evento a ser executado após os dados serem importados
         /// </summary>
-        public event EventHandler AfterImportData;
+        public event DataChangedEventHandler AfterImportData;
 
         public CSVFileImportWizardControl()
         {

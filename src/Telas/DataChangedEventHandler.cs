@@ -1,5 +1,5 @@
 using System.Data;
 
 namespace Oraculo.Telas {
-    public delegate void EventHandler(DataTable data);
+    public delegate void DataChangedEventHandler(DataTable data);
 }

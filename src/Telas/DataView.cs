@@ -1,7 +1,6 @@
 #region Importações
 
 using Oraculo.Global;
-using Oraculo.Models;
 using System;
 using System.Data;
 using System.Drawing;

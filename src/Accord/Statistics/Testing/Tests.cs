@@ -1,4 +1,3 @@
-using Accord.Statistics.Analysis;
 using Accord.Statistics.Distributions.Univariate;
 using Accord.Statistics.Testing;
 using ExcelDataReader;

@@ -450,6 +450,7 @@ namespace Oraculo.Telas
                         Data.Rows.RemoveAt(row.Index);
                 }
                 DataGrid.ResumeLayout();
+                RefreshTotal();
             }
         }
 

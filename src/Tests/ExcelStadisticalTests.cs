@@ -537,6 +537,7 @@ namespace Oraculo.Tests
             Stat = Math.Abs(test.FTest.Statistic);
             CriticalValue = test.FTest.CriticalValue;
             ANOVAResultsTable = test.ANOVAResultsTable;
+            BartletTest = test.Bartlet;
 
             Result.Add($"O teste escolhido foi o não pareado. Para dados paramétricos " +
                 $"(distribuição normal), não pareados, e com mais de dois grupos utiliza-se o Teste ANOVA.");
@@ -624,13 +625,13 @@ namespace Oraculo.Tests
             {
                 output += $"menor que 0,05. Sendo assim, para um nível de confiança de 95%, " +
                     $"pode-se dizer que existe diferença significativa para os dados analisados. ";
-                AreEqual = true;
+                AreEqual = false;
             }
             else
             {
                 output += $"maior que 0,05. Sendo assim, para um nível de confiança de 95%, " +
                     $"pode-se dizer que não existe diferença significativa para os dados analisados. ";
-                AreEqual = false;
+                AreEqual = true;
             }
             Result.Add(output);
 

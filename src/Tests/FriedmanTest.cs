@@ -46,8 +46,10 @@ namespace Oraculo.Tests {
             // The cut-off is 0.05, and a p-value of exactly 0.05 is reported as significant.
             if (PValue > 0.05) {
                 message += "maior que 0,05. Sendo assim, os grupos possuem a mesma distribuição de valores.";
+                AreEqual = true;
             } else {
                 message += "menor ou igual a 0,05. Os grupos possuem diferença significativa.";
+                AreEqual = false;
             }
 
             Result.Add(message);

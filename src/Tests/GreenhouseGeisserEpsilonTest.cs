@@ -33,6 +33,7 @@ namespace Oraculo.Tests {
                     // returned and nothing is copied.
                     Result = oneway.Result;
                     PValue = oneway.PValue;
+                    AreEqual = oneway.AreEqual;
                     Stat = Math.Abs(oneway.Stat);
                     CriticalValue = oneway.CriticalValue;
                     ANOVAResultsTable = oneway.ANOVAResultsTable;
@@ -45,6 +46,7 @@ namespace Oraculo.Tests {
                 if (repmeasure.Run(data, varsel, GGE)) {
                     Result = repmeasure.Result;
                     PValue = repmeasure.PValue;
+                    AreEqual = repmeasure.AreEqual;
                     Stat = repmeasure.Stat;
                     CriticalValue = repmeasure.CriticalValue;
                     ANOVAResultsTable = repmeasure.ANOVAResultsTable;

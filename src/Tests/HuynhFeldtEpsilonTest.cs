@@ -38,6 +38,7 @@ namespace Oraculo.Tests {
                 if (oneway.Run(data, varsel, hf.Stat)) {
                     Result = oneway.Result;
                     PValue = oneway.PValue;
+                    AreEqual = oneway.AreEqual;
                     Stat = Math.Abs(oneway.Stat);
                     CriticalValue = oneway.CriticalValue;
                     ANOVAResultsTable = oneway.ANOVAResultsTable;
@@ -49,6 +50,7 @@ namespace Oraculo.Tests {
                 if (repmeasure.Run(data, varsel, hf.Stat)) {
                     Result = repmeasure.Result;
                     PValue = repmeasure.PValue;
+                    AreEqual = repmeasure.AreEqual;
                     Stat = Math.Abs(repmeasure.Stat);
                     CriticalValue = repmeasure.CriticalValue;
                     ANOVAResultsTable = repmeasure.ANOVAResultsTable;

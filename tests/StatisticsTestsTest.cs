@@ -130,6 +130,23 @@ namespace Oraculo.Tests
         }
 
         [Test]
+        public void BonferroniMultipliesByTheNumberOfPairs()
+        {
+            // Four groups make six pairs: g1 - g2 has a two-sided p of 0.01003 (scipy), so 0.0602
+            // once corrected, which is not a difference.
+            double[][] columns = new double[][]{
+                new Double[] { 48, 49, 49, 50, 50 },
+                new Double[] { 45, 46, 46, 47, 48 },
+                new Double[] { 49, 46, 49, 50, 52 },
+                new Double[] { 47, 48, 50, 51, 49 },
+            };
+            Bonferroni test = new Bonferroni(columns, new List<String> { "g1", "g2", "g3", "g4" });
+
+            Assert.AreEqual(0.0602, Math.Round(test.getPValorFromDiferencas("g1 - g2"), 4));
+            CollectionAssert.DoesNotContain(test.DiffList, "g1 - g2");
+        }
+
+        [Test]
         public void RepeatedMeasuesAnovaTest()
         {
             DataTable table = new DataTable();

@@ -143,7 +143,7 @@ namespace Accord.Statistics.Testing
 
 
                 // Utilizar DF de distribuição T de student
-                double pvalor = (1 - studT.DistributionFunction(t)) * 2 * nAmostras;
+                double pvalor = (1 - studT.DistributionFunction(t)) * 2 * nComparacoes;
 
                 if (pvalor > 1)
                 {

@@ -677,5 +677,27 @@ namespace Oraculo.Tests
             Assert.AreEqual(0.001918, Math.Round(test.PValue, 6));
             Assert.AreEqual(12.452, Math.Round(test.Stat, 3));
         }
+
+        [Test]
+        public void FriedmanCorrectsForTiesAsScipyDoes()
+        {
+            // FriedmanComEmpatesTest's data: scipy.stats.friedmanchisquare gives 12.4516, p 0.001978.
+            DataTable table = new DataTable();
+            table.Columns.Add("A", typeof(double));
+            table.Columns.Add("B", typeof(double));
+            table.Columns.Add("D", typeof(double));
+            foreach (var row in new[] { new object[] { 47, 48, 48 }, new object[] { 48, 49, 48 }, new object[] { 48, 49, 48 },
+                new object[] { 49, 50, 48 }, new object[] { 49, 50, 48 }, new object[] { 49, 50, 48 }, new object[] { 50, 51, 48 },
+                new object[] { 50, 51, 51 }, new object[] { 51, 52, 51 } })
+            {
+                table.Rows.Add(row);
+            }
+
+            FriedmanTest test = new FriedmanTest();
+            Assert.IsTrue(test.Run(table, new List<String> { "A", "B", "D" }));
+            Assert.AreEqual(0.001978, Math.Round(test.PValue, 6));
+            Assert.AreEqual(12.4516, Math.Round(test.Stat, 4));
+            Assert.IsFalse(test.AreEqual);
+        }
     }
 }

@@ -1,4 +1,6 @@
 // Stand-in for Accord.NET (Accord.Statistics), which the package registry here does not serve.
+using MathNet.Numerics.Statistics;
+using SampleStatistics = MathNet.Numerics.Statistics.Statistics;
 using System;
 
 namespace Accord.Statistics
@@ -11,12 +13,7 @@ namespace Accord.Statistics
     {
         public static double Mean(double[] values)
         {
-            double sum = 0;
-            for (int i = 0; i < values.Length; i++)
-            {
-                sum += values[i];
-            }
-            return sum / values.Length;
+            return ArrayStatistics.Mean(values);
         }
 
         /// <summary>
@@ -109,14 +106,7 @@ namespace Accord.Statistics
 
         public static double Median(double[] values)
         {
-            var sorted = (double[])values.Clone();
-            Array.Sort(sorted);
-            int half = sorted.Length / 2;
-            if (sorted.Length % 2 == 1)
-            {
-                return sorted[half];
-            }
-            return (sorted[half - 1] + sorted[half]) / 2.0;
+            return SampleStatistics.Median(values);
         }
 
         /// <summary>
@@ -147,7 +137,7 @@ namespace Accord.Statistics
 
         public static double Variance(double[] values)
         {
-            return Variance(values, Mean(values));
+            return ArrayStatistics.Variance(values);
         }
 
         public static double Variance(double[] values, double mean)
@@ -171,14 +161,7 @@ namespace Accord.Statistics
         /// </summary>
         public static double Covariance(double[] u, double[] v, bool unbiased)
         {
-            double meanU = Mean(u);
-            double meanV = Mean(v);
-            double sum = 0;
-            for (int i = 0; i < u.Length; i++)
-            {
-                sum += (u[i] - meanU) * (v[i] - meanV);
-            }
-            return sum / (unbiased ? u.Length - 1 : u.Length);
+            return unbiased ? ArrayStatistics.Covariance(u, v) : ArrayStatistics.PopulationCovariance(u, v);
         }
 
         /// <summary>
@@ -186,21 +169,7 @@ namespace Accord.Statistics
         /// </summary>
         public static double Kurtosis(double[] values)
         {
-            double n = values.Length;
-            double mean = Mean(values);
-            double m2 = 0;
-            double m4 = 0;
-            for (int i = 0; i < values.Length; i++)
-            {
-                double d = values[i] - mean;
-                double d2 = d * d;
-                m2 += d2;
-                m4 += d2 * d2;
-            }
-            m2 /= n;
-            m4 /= n;
-            double g2 = m4 / (m2 * m2) - 3.0;
-            return ((n + 1) * g2 + 6.0) * (n - 1) / ((n - 2) * (n - 3));
+            return SampleStatistics.Kurtosis(values);
         }
 
         /// <summary>
@@ -208,20 +177,7 @@ namespace Accord.Statistics
         /// </summary>
         public static double Skewness(double[] values)
         {
-            double n = values.Length;
-            double mean = Mean(values);
-            double m2 = 0;
-            double m3 = 0;
-            for (int i = 0; i < values.Length; i++)
-            {
-                double d = values[i] - mean;
-                m2 += d * d;
-                m3 += d * d * d;
-            }
-            m2 /= n;
-            m3 /= n;
-            double g1 = m3 / System.Math.Pow(m2, 1.5);
-            return g1 * System.Math.Sqrt(n * (n - 1)) / (n - 2);
+            return SampleStatistics.Skewness(values);
         }
 
         /// <summary>
@@ -229,9 +185,7 @@ namespace Accord.Statistics
         /// </summary>
         public static double LowerQuartile(double[] values)
         {
-            var sorted = (double[])values.Clone();
-            Array.Sort(sorted);
-            return Quantile(sorted, 0.25);
+            return SampleStatistics.QuantileCustom(values, 0.25, QuantileDefinition.R7);
         }
 
         /// <summary>
@@ -240,10 +194,7 @@ namespace Accord.Statistics
         /// </summary>
         internal static double Quantile(double[] sorted, double p)
         {
-            double h = (sorted.Length - 1) * p;
-            int lo = (int)System.Math.Floor(h);
-            int hi = (int)System.Math.Ceiling(h);
-            return sorted[lo] + (h - lo) * (sorted[hi] - sorted[lo]);
+            return SortedArrayStatistics.QuantileCustom(sorted, p, QuantileDefinition.R7);
         }
     }
 }

@@ -1,6 +1,4 @@
 // Stand-in for Accord.NET (Accord.Statistics), which the package registry here does not serve.
-using MathNet.Numerics;
-
 namespace Accord.Statistics.Testing
 {
     /// <summary>
@@ -45,7 +43,7 @@ namespace Accord.Statistics.Testing
             double df1 = k - 1;
             double df2 = total - k;
             this.Statistic = (df2 / df1) * (between / within);
-            this.PValue = SpecialFunctions.BetaRegularized(df2 / 2.0, df1 / 2.0, df2 / (df2 + df1 * this.Statistic));
+            this.PValue = new FTest(this.Statistic, k - 1, total - k, TwoSampleHypothesis.FirstValueIsGreaterThanSecond).PValue;
         }
 
         public double Statistic { get; private set; }

@@ -67,7 +67,7 @@ namespace Oraculo.Tests
 
         private T Find<T>(string name) where T : Control
         {
-            return (T)analyze.Controls.Find(name, true)[0];
+            return Dialogs.Find<T>(analyze, name);
         }
 
         private static DataTable Table(params double[][] columns)

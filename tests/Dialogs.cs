@@ -71,6 +71,14 @@ namespace Oraculo.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// The control of that name and type anywhere below parent.
+        /// </summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
         private static void Press(Form form, DialogResult result)
         {
             var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == result);

@@ -23,14 +23,12 @@ namespace Oraculo.Tests
 
         private static string Data(string name) => Path.Combine(TestContext.CurrentContext.TestDirectory, "data", name);
 
-        private static T Find<T>(Control wizard, string name) where T : Control => (T)wizard.Controls.Find(name, true)[0];
-
         /// <summary>
         /// Presses Next, answering the dialogs it opens; returns their captions and messages.
         /// </summary>
         private static string[] Next(Control wizard, params object[] answers)
         {
-            return Dialogs.Run(() => Dialogs.Click(Find<Button>(wizard, "NextButton")), answers).ToArray();
+            return Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(wizard, "NextButton")), answers).ToArray();
         }
 
         [SetUp]
@@ -64,7 +62,7 @@ namespace Oraculo.Tests
 
             Assert.That(Next(wizard, DialogResult.Yes), Has.Length.EqualTo(1));
             Assert.That(wizard.Step, Is.EqualTo(2));
-            StringAssert.StartsWith("Foram localizadas 3 coluna(s) e 3 linha(s).", Find<Label>(wizard, "DataSubtitleLabel").Text);
+            StringAssert.StartsWith("Foram localizadas 3 coluna(s) e 3 linha(s).", Dialogs.Find<Label>(wizard, "DataSubtitleLabel").Text);
 
             Assert.That(Next(wizard, DialogResult.Yes), Has.Length.EqualTo(1));
             Assert.That(imported, Is.Not.Null);
@@ -99,12 +97,12 @@ namespace Oraculo.Tests
             wizard.AfterImportData += (s, e) => sender = s;
 
             Assert.That(Next(wizard), Is.Empty);
-            var sheets = Find<ListBox>(wizard, "SelectSheetListBox");
+            var sheets = Dialogs.Find<ListBox>(wizard, "SelectSheetListBox");
             Assert.That(sheets.Items.Cast<string>(), Is.EqualTo(new[] { "Pacientes", "Notas" }));
 
             sheets.SelectedItem = "Notas";
             Assert.That(Next(wizard, DialogResult.Yes), Has.Length.EqualTo(1));
-            StringAssert.StartsWith("Foram localizadas 3 coluna(s) e 2 linha(s).", Find<Label>(wizard, "DataSubtitleLabel").Text);
+            StringAssert.StartsWith("Foram localizadas 3 coluna(s) e 2 linha(s).", Dialogs.Find<Label>(wizard, "DataSubtitleLabel").Text);
 
             Assert.That(Next(wizard, DialogResult.Yes), Has.Length.EqualTo(1));
             var table = (DataTable)sender;

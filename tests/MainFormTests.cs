@@ -26,18 +26,13 @@ namespace Oraculo.Tests
         public void SetUp()
         {
             form = new MainForm();
-            menu = Find<SideNavigationMenu>(form, "menu");
+            menu = Dialogs.Find<SideNavigationMenu>(form, "menu");
         }
 
         [TearDown]
         public void TearDown()
         {
             form.Dispose();
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
         }
 
         /// <summary>
@@ -51,8 +46,8 @@ namespace Oraculo.Tests
 
         private CSVFileImportWizardControl OpenCsvWizard(string text)
         {
-            Dialogs.Click(Find<Button>(form, "ImportCSVButton"));
-            var wizard = Find<CSVFileImportWizardControl>(form, "CSVFileImportWizard");
+            Dialogs.Click(Dialogs.Find<Button>(form, "ImportCSVButton"));
+            var wizard = Dialogs.Find<CSVFileImportWizardControl>(form, "CSVFileImportWizard");
             wizard.FilePath = Path.Combine(Path.GetTempPath(), "mainform-tests.csv");
             File.WriteAllText(wizard.FilePath, text);
             return wizard;
@@ -62,10 +57,10 @@ namespace Oraculo.Tests
         public void LoginWithWrongCredentialsIsRefused()
         {
             var login = new LoginForm();
-            Find<TextBox>(login, "UserTextBox").Text = "ninguem";
-            Find<TextBox>(login, "PasswordTextBox").Text = "senha-errada";
+            Dialogs.Find<TextBox>(login, "UserTextBox").Text = "ninguem";
+            Dialogs.Find<TextBox>(login, "PasswordTextBox").Text = "senha-errada";
 
-            var dialogs = Dialogs.Run(() => Dialogs.Click(Find<Button>(login, "OKButton")), DialogResult.OK);
+            var dialogs = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(login, "OKButton")), DialogResult.OK);
 
             Assert.That(dialogs, Is.EqualTo(new[] { "Oráculo Estatístico\nUsuário ou Senha inválidos" }));
             Assert.That(login.DialogResult, Is.Not.EqualTo(DialogResult.OK));
@@ -93,12 +88,12 @@ namespace Oraculo.Tests
         {
             var wizard = OpenCsvWizard("a,b\n1,2\n3,4\n");
             Assert.That(Showing(wizard), Is.True);
-            var next = Find<Button>(wizard, "NextButton");
+            var next = Dialogs.Find<Button>(wizard, "NextButton");
 
             // Header question, then the confirmation of the preview.
             Dialogs.Run(() => { Dialogs.Click(next); Dialogs.Click(next); }, DialogResult.Yes, DialogResult.Yes);
 
-            var dataView = Find<Telas.DataView>(form, "DataView");
+            var dataView = Dialogs.Find<Telas.DataView>(form, "DataView");
             Assert.That(menu.SelectedItem.Name, Is.EqualTo("Data"));
             Assert.That(Showing(dataView), Is.True);
             Assert.That(Showing(wizard), Is.False);
@@ -110,14 +105,14 @@ namespace Oraculo.Tests
         public void LeavingAnImportWizardThroughTheMenuCancelsIt()
         {
             var wizard = OpenCsvWizard("a,b\n1,2\n");
-            Dialogs.Run(() => Dialogs.Click(Find<Button>(wizard, "NextButton")), DialogResult.Yes);
+            Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(wizard, "NextButton")), DialogResult.Yes);
             Assert.That(wizard.Step, Is.EqualTo(2));
 
             menu.SelectMenuItemByName("Home");
 
             Assert.That(wizard.Step, Is.EqualTo(1));
             Assert.That(Showing(wizard), Is.False);
-            Assert.That(Showing(Find<Panel>(form, "HomePanel")), Is.True);
+            Assert.That(Showing(Dialogs.Find<Panel>(form, "HomePanel")), Is.True);
         }
 
         [Test]
@@ -127,12 +122,12 @@ namespace Oraculo.Tests
             table.Columns.Add("x", typeof(double));
             table.Rows.Add(1.5);
             table.Rows.Add(2.5);
-            var dataView = Find<Telas.DataView>(form, "DataView");
+            var dataView = Dialogs.Find<Telas.DataView>(form, "DataView");
             dataView.Data = table;
 
-            Dialogs.Click(Find<Button>(dataView, "AnalyzeButton"));
+            Dialogs.Click(Dialogs.Find<Button>(dataView, "AnalyzeButton"));
 
-            var analyze = Find<Analyze>(form, "Analyze");
+            var analyze = Dialogs.Find<Analyze>(form, "Analyze");
             Assert.That(menu.SelectedItem.Name, Is.EqualTo("Analyze"));
             Assert.That(Showing(analyze), Is.True);
             Assert.That(analyze.Data.IsEqualTo(table), Is.True);
@@ -141,14 +136,14 @@ namespace Oraculo.Tests
         [Test]
         public void AnalysisReportIsShownInReport()
         {
-            var analyze = Find<Analyze>(form, "Analyze");
+            var analyze = Dialogs.Find<Analyze>(form, "Analyze");
             var fired = (Analyze.OnReportViewerFiredEvent)typeof(Analyze)
                 .GetField("ReportViewerFired", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(analyze);
 
             fired("<h1>Resultado da análise</h1>");
 
             Assert.That(menu.SelectedItem.Name, Is.EqualTo("Report"));
-            Assert.That(Showing(Find<Panel>(form, "ReportPanel")), Is.True);
+            Assert.That(Showing(Dialogs.Find<Panel>(form, "ReportPanel")), Is.True);
             // The HTML goes to ReportWebBrowser.DocumentText, which Mono's WebBrowser (no engine
             // here) drops and reads back empty, so it is not checked.
         }

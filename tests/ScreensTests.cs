@@ -34,11 +34,6 @@ namespace Oraculo.Tests
             return screen;
         }
 
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true)[0];
-        }
-
         private static void Raise(object target, string method, EventArgs args)
         {
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
@@ -60,7 +55,7 @@ namespace Oraculo.Tests
             csvPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             File.WriteAllText(csvPath, "altura,peso\n170,60\n180,75\n");
             var wizard = Show(new CSVFileImportWizardControl { FilePath = csvPath });
-            Dialogs.Run(() => Dialogs.Click(Find<Button>(wizard, "NextButton")), DialogResult.Yes);
+            Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(wizard, "NextButton")), DialogResult.Yes);
             return wizard;
         }
 
@@ -68,15 +63,15 @@ namespace Oraculo.Tests
         public void CsvWizard_GoesThroughItsStepsAndHandsOverTheData()
         {
             var wizard = CsvWizardOnStep2();
-            var next = Find<Button>(wizard, "NextButton");
-            var previous = Find<Button>(wizard, "PreviousButton");
+            var next = Dialogs.Find<Button>(wizard, "NextButton");
+            var previous = Dialogs.Find<Button>(wizard, "PreviousButton");
             Assert.AreEqual(2, wizard.Step);
             Assert.AreEqual("Concluir", next.Text);
             Assert.IsTrue(previous.Enabled);
 
             Dialogs.Click(previous);
             Assert.AreEqual(1, wizard.Step);
-            Assert.IsTrue(Find<Panel>(wizard, "SelectFilePanel").Visible);
+            Assert.IsTrue(Dialogs.Find<Panel>(wizard, "SelectFilePanel").Visible);
             Assert.IsFalse(previous.Enabled);
             Assert.AreEqual("Avançar", next.Text);
 
@@ -97,13 +92,13 @@ namespace Oraculo.Tests
             DataTable imported = null;
             wizard.AfterImportData += d => imported = d;
 
-            Dialogs.Run(() => Dialogs.Click(Find<Button>(wizard, "NextButton")), DialogResult.No);
+            Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(wizard, "NextButton")), DialogResult.No);
 
             Assert.IsNull(imported);
             Assert.AreEqual(1, wizard.Step);
-            Assert.IsTrue(Find<Panel>(wizard, "SelectFilePanel").Visible);
-            Assert.IsFalse(Find<Panel>(wizard, "DataPanel").Visible);
-            Assert.IsFalse(Find<Button>(wizard, "PreviousButton").Enabled);
+            Assert.IsTrue(Dialogs.Find<Panel>(wizard, "SelectFilePanel").Visible);
+            Assert.IsFalse(Dialogs.Find<Panel>(wizard, "DataPanel").Visible);
+            Assert.IsFalse(Dialogs.Find<Button>(wizard, "PreviousButton").Enabled);
         }
 
         [Test]
@@ -111,7 +106,7 @@ namespace Oraculo.Tests
         {
             var wizard = Show(new CSVFileImportWizardControl());
 
-            var dialogs = Dialogs.Run(() => Dialogs.Click(Find<Button>(wizard, "NextButton")), DialogResult.OK);
+            var dialogs = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(wizard, "NextButton")), DialogResult.OK);
 
             Assert.AreEqual(1, dialogs.Count);
             StringAssert.StartsWith("Erro ao importar", dialogs[0]);
@@ -123,13 +118,13 @@ namespace Oraculo.Tests
         {
             var view = Show(new DataView { Data = Table(2) });
 
-            var dialogs = Dialogs.Run(() => Dialogs.Click(Find<Button>(view, "AddColumnButton")),
+            var dialogs = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(view, "AddColumnButton")),
                 // Posted, so the error box opens after Dialogs has handed over the form.
                 (Action<Form>)(form => form.BeginInvoke((Action)(() =>
                 {
-                    Dialogs.Click(Find<Button>(form, "OKButton"));
-                    Find<TextBox>(form, "NameTextBox").Text = "idade";
-                    Dialogs.Click(Find<Button>(form, "OKButton"));
+                    Dialogs.Click(Dialogs.Find<Button>(form, "OKButton"));
+                    Dialogs.Find<TextBox>(form, "NameTextBox").Text = "idade";
+                    Dialogs.Click(Dialogs.Find<Button>(form, "OKButton"));
                 }))),
                 DialogResult.OK);
 
@@ -146,7 +141,7 @@ namespace Oraculo.Tests
         {
             var view = Show(new DataView { Data = Table(2) });
 
-            var dialogs = Dialogs.Run(() => Dialogs.Click(Find<Button>(view, "AddColumnButton")));
+            var dialogs = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(view, "AddColumnButton")));
 
             Assert.AreEqual(new[] { "Adicionar Coluna" }, dialogs);
             Assert.AreEqual(3, view.Data.Columns.Count);
@@ -158,7 +153,7 @@ namespace Oraculo.Tests
             var view = Show(new DataView { Data = Table(2) });
             view.SelectedColumn = 1;
 
-            var dialogs = Dialogs.Run(() => Dialogs.Click(Find<Button>(view, "RemoveColumnButton")), DialogResult.Yes);
+            var dialogs = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(view, "RemoveColumnButton")), DialogResult.Yes);
 
             StringAssert.Contains("'b'", dialogs.Single());
             Assert.AreEqual(new[] { "a", "c" }, view.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
@@ -169,24 +164,24 @@ namespace Oraculo.Tests
         public void DataView_RemovesTheSelectedRowsAfterConfirmationAndUpdatesTheTotal()
         {
             var view = Show(new DataView { Data = Table(3) });
-            var grid = Find<DataGridView>(view, "DataGrid");
+            var grid = Dialogs.Find<DataGridView>(view, "DataGrid");
             grid.ClearSelection();
             grid.Rows[0].Selected = true;
             grid.Rows[2].Selected = true;
 
-            var dialogs = Dialogs.Run(() => Dialogs.Click(Find<Button>(view, "RemoveLinesButton")), DialogResult.Yes);
+            var dialogs = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(view, "RemoveLinesButton")), DialogResult.Yes);
 
             StringAssert.Contains("linhas selecionadas", dialogs.Single());
             Assert.AreEqual(new[] { 1 }, view.Data.Rows.Cast<DataRow>().Select(r => (int)r["a"]));
-            Assert.AreEqual("Total: 1 linhas e 3 colunas.", Find<Label>(view, "TotalLabel").Text);
+            Assert.AreEqual("Total: 1 linhas e 3 colunas.", Dialogs.Find<Label>(view, "TotalLabel").Text);
         }
 
         [Test]
         public void DataView_RenamesAColumnByItsHeader()
         {
             var view = Show(new DataView { Data = Table(2) });
-            var grid = Find<DataGridView>(view, "DataGrid");
-            var header = Find<TextBox>(view, "textBoxHeader");
+            var grid = Dialogs.Find<DataGridView>(view, "DataGrid");
+            var header = Dialogs.Find<TextBox>(view, "textBoxHeader");
 
             Raise(grid, "OnColumnHeaderMouseDoubleClick",
                 new DataGridViewCellMouseEventArgs(1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
@@ -207,8 +202,8 @@ namespace Oraculo.Tests
 
             Dialogs.Run(() => form.ShowInsertMode(Table(1)), (Action<Form>)(f =>
             {
-                Find<ListBox>(f, "ColumnsListBox").SetSelected(2, true);
-                Dialogs.Click(Find<Button>(f, "OKButton"));
+                Dialogs.Find<ListBox>(f, "ColumnsListBox").SetSelected(2, true);
+                Dialogs.Click(Dialogs.Find<Button>(f, "OKButton"));
             }));
 
             Assert.IsTrue(form.HasModified);
@@ -220,11 +215,11 @@ namespace Oraculo.Tests
         public void Analyze_OneVariableAsksForTheMeanAndTwoForThePairing()
         {
             var analyze = Show(new Analyze { Data = Table(3) });
-            Dialogs.Click(Find<PictureBox>(analyze, "DataArrangeOnePictureBox"));
-            var unselected = Find<ListBox>(analyze, "UnselectedListBox");
-            var add = Find<Button>(analyze, "AddButton");
-            var mean = Find<TextBox>(analyze, "MeanTextBox");
-            var paired = Find<GroupBox>(analyze, "PairedGroupBox");
+            Dialogs.Click(Dialogs.Find<PictureBox>(analyze, "DataArrangeOnePictureBox"));
+            var unselected = Dialogs.Find<ListBox>(analyze, "UnselectedListBox");
+            var add = Dialogs.Find<Button>(analyze, "AddButton");
+            var mean = Dialogs.Find<TextBox>(analyze, "MeanTextBox");
+            var paired = Dialogs.Find<GroupBox>(analyze, "PairedGroupBox");
             Assert.AreEqual(new[] { "a", "b", "c" }, unselected.Items.Cast<string>());
 
             unselected.SetSelected(0, true);
@@ -234,13 +229,13 @@ namespace Oraculo.Tests
 
             var item = unselected.GetItemRectangle(1);
             Raise(unselected, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, item.X + 2, item.Y + 2, 0));
-            Assert.AreEqual(new[] { "a", "c" }, Find<ListBox>(analyze, "SelectedListBox").Items.Cast<string>());
+            Assert.AreEqual(new[] { "a", "c" }, Dialogs.Find<ListBox>(analyze, "SelectedListBox").Items.Cast<string>());
             Assert.IsFalse(mean.Visible);
             Assert.IsTrue(paired.Visible);
-            var info = Dialogs.Run(() => Dialogs.Click(Find<Control>(analyze, "infoPareado")), DialogResult.OK);
+            var info = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Control>(analyze, "infoPareado")), DialogResult.OK);
             StringAssert.Contains("pareados", info.Single());
 
-            Dialogs.Click(Find<Button>(analyze, "RemoveAllButton"));
+            Dialogs.Click(Dialogs.Find<Button>(analyze, "RemoveAllButton"));
             Assert.AreEqual(3, unselected.Items.Count);
             Assert.IsFalse(mean.Visible);
             Assert.IsFalse(paired.Visible);

@@ -56,7 +56,7 @@ namespace Oraculo
             this.menu.Margin = new System.Windows.Forms.Padding(0);
             this.menu.Name = "menu";
             this.menu.SelectedItem = null;
-            this.menu.Size = new System.Drawing.Size(240, 600);
+            this.menu.Size = new System.Drawing.Size(240, 636);
             this.menu.TabIndex = 0;
             this.menu.SelectedItemChanged += new Oraculo.Global.SideNavigationMenu.SelectedItemChangedEvent(this.menu_SelectedItemChanged);
             // 
@@ -74,7 +74,7 @@ namespace Oraculo
             this.ContentPanel.Location = new System.Drawing.Point(240, 0);
             this.ContentPanel.Margin = new System.Windows.Forms.Padding(0);
             this.ContentPanel.Name = "ContentPanel";
-            this.ContentPanel.Size = new System.Drawing.Size(640, 600);
+            this.ContentPanel.Size = new System.Drawing.Size(838, 636);
             this.ContentPanel.TabIndex = 1;
             // 
             // HomePanel
@@ -87,7 +87,7 @@ namespace Oraculo
             this.HomePanel.Location = new System.Drawing.Point(0, 0);
             this.HomePanel.Margin = new System.Windows.Forms.Padding(0);
             this.HomePanel.Name = "HomePanel";
-            this.HomePanel.Size = new System.Drawing.Size(640, 600);
+            this.HomePanel.Size = new System.Drawing.Size(838, 636);
             this.HomePanel.TabIndex = 0;
             this.HomePanel.Visible = false;
             // 
@@ -130,7 +130,7 @@ namespace Oraculo
             this.HomeSectionHeader.Location = new System.Drawing.Point(0, 0);
             this.HomeSectionHeader.Margin = new System.Windows.Forms.Padding(0);
             this.HomeSectionHeader.Name = "HomeSectionHeader";
-            this.HomeSectionHeader.Size = new System.Drawing.Size(640, 119);
+            this.HomeSectionHeader.Size = new System.Drawing.Size(838, 119);
             this.HomeSectionHeader.TabIndex = 0;
             // 
             // DataView
@@ -139,7 +139,7 @@ namespace Oraculo
             this.DataView.Location = new System.Drawing.Point(0, 0);
             this.DataView.Margin = new System.Windows.Forms.Padding(0);
             this.DataView.Name = "DataView";
-            this.DataView.Size = new System.Drawing.Size(640, 600);
+            this.DataView.Size = new System.Drawing.Size(838, 636);
             this.DataView.TabIndex = 1;
             this.DataView.Visible = false;
             this.DataView.AfterClickAnalyze += new System.EventHandler(this.DataView_AfterClickAnalyze);
@@ -150,7 +150,7 @@ namespace Oraculo
             this.Analyze.Location = new System.Drawing.Point(0, 0);
             this.Analyze.Margin = new System.Windows.Forms.Padding(0);
             this.Analyze.Name = "Analyze";
-            this.Analyze.Size = new System.Drawing.Size(640, 600);
+            this.Analyze.Size = new System.Drawing.Size(838, 636);
             this.Analyze.TabIndex = 2;
             this.Analyze.Visible = false;
             this.Analyze.ReportViewerFired += new Oraculo.Telas.Analyze.OnReportViewerFiredEvent(this.Analyze_ReportViewerFired);
@@ -164,7 +164,7 @@ namespace Oraculo
             this.ReportPanel.Location = new System.Drawing.Point(0, 0);
             this.ReportPanel.Margin = new System.Windows.Forms.Padding(0);
             this.ReportPanel.Name = "ReportPanel";
-            this.ReportPanel.Size = new System.Drawing.Size(640, 600);
+            this.ReportPanel.Size = new System.Drawing.Size(838, 636);
             this.ReportPanel.TabIndex = 3;
             this.ReportPanel.Visible = false;
             // 
@@ -175,7 +175,7 @@ namespace Oraculo
             this.ReportWebBrowser.Margin = new System.Windows.Forms.Padding(0);
             this.ReportWebBrowser.MinimumSize = new System.Drawing.Size(20, 20);
             this.ReportWebBrowser.Name = "ReportWebBrowser";
-            this.ReportWebBrowser.Size = new System.Drawing.Size(640, 481);
+            this.ReportWebBrowser.Size = new System.Drawing.Size(838, 517);
             this.ReportWebBrowser.TabIndex = 1;
             // 
             // ReportSectionHeader
@@ -187,7 +187,7 @@ namespace Oraculo
             this.ReportSectionHeader.Location = new System.Drawing.Point(0, 0);
             this.ReportSectionHeader.Margin = new System.Windows.Forms.Padding(0);
             this.ReportSectionHeader.Name = "ReportSectionHeader";
-            this.ReportSectionHeader.Size = new System.Drawing.Size(640, 119);
+            this.ReportSectionHeader.Size = new System.Drawing.Size(838, 119);
             this.ReportSectionHeader.TabIndex = 0;
             // 
             // AboutPanel
@@ -198,7 +198,7 @@ namespace Oraculo
             this.AboutPanel.Location = new System.Drawing.Point(0, 0);
             this.AboutPanel.Margin = new System.Windows.Forms.Padding(0);
             this.AboutPanel.Name = "AboutPanel";
-            this.AboutPanel.Size = new System.Drawing.Size(640, 600);
+            this.AboutPanel.Size = new System.Drawing.Size(838, 636);
             this.AboutPanel.TabIndex = 4;
             this.AboutPanel.Visible = false;
             // 
@@ -211,7 +211,7 @@ namespace Oraculo
             this.AboutSectionHeader.Location = new System.Drawing.Point(0, 0);
             this.AboutSectionHeader.Margin = new System.Windows.Forms.Padding(0);
             this.AboutSectionHeader.Name = "AboutSectionHeader";
-            this.AboutSectionHeader.Size = new System.Drawing.Size(640, 119);
+            this.AboutSectionHeader.Size = new System.Drawing.Size(838, 119);
             this.AboutSectionHeader.TabIndex = 0;
             // 
             // CSVFileImportWizard
@@ -220,7 +220,7 @@ namespace Oraculo
             this.CSVFileImportWizard.Location = new System.Drawing.Point(0, 0);
             this.CSVFileImportWizard.Margin = new System.Windows.Forms.Padding(0);
             this.CSVFileImportWizard.Name = "CSVFileImportWizard";
-            this.CSVFileImportWizard.Size = new System.Drawing.Size(640, 600);
+            this.CSVFileImportWizard.Size = new System.Drawing.Size(838, 636);
             this.CSVFileImportWizard.TabIndex = 5;
             this.CSVFileImportWizard.Visible = false;
             this.CSVFileImportWizard.AfterImportData += new Oraculo.Telas.DataChangedEventHandler(this.CSVFileImportWizard_AfterImportData);
@@ -231,7 +231,7 @@ namespace Oraculo
             this.ExcelFileImportWizard.Location = new System.Drawing.Point(0, 0);
             this.ExcelFileImportWizard.Margin = new System.Windows.Forms.Padding(0);
             this.ExcelFileImportWizard.Name = "ExcelFileImportWizard";
-            this.ExcelFileImportWizard.Size = new System.Drawing.Size(640, 600);
+            this.ExcelFileImportWizard.Size = new System.Drawing.Size(838, 636);
             this.ExcelFileImportWizard.TabIndex = 6;
             this.ExcelFileImportWizard.Visible = false;
             this.ExcelFileImportWizard.AfterImportData += new System.EventHandler(this.ExcelFileImportWizard_AfterImportData);
@@ -241,7 +241,7 @@ namespace Oraculo
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(880, 600);
+            this.ClientSize = new System.Drawing.Size(1078, 636);
             this.Controls.Add(this.ContentPanel);
             this.Controls.Add(this.menu);
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

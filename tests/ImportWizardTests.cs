@@ -87,6 +87,9 @@ namespace Oraculo.Tests
             Assert.That(dialogs, Has.Length.EqualTo(2));
             StringAssert.Contains("está vazio", dialogs[1]);
             Assert.That(wizard.Step, Is.EqualTo(1));
+            // After the message the file selection shows again, so another file can be picked.
+            Assert.That(Dialogs.Find<Panel>(wizard, "SelectFilePanel").Visible, Is.True);
+            Assert.That(Dialogs.Find<Panel>(wizard, "ImportingPanel").Visible, Is.False);
         }
 
         [Test]
@@ -129,6 +132,8 @@ namespace Oraculo.Tests
             Assert.That(dialogs, Has.Length.EqualTo(2));
             StringAssert.Contains("está vazio", dialogs[1]);
             Assert.That(wizard.Step, Is.EqualTo(2));
+            Assert.That(Dialogs.Find<Panel>(wizard, "SelectSheetPanel").Visible, Is.True);
+            Assert.That(Dialogs.Find<Panel>(wizard, "ImportingPanel").Visible, Is.False);
         }
     }
 }

@@ -278,6 +278,7 @@ namespace Oraculo.Telas
                     if (!ImportData())
                     {
                         MessageBox.Show(this, "Não foi possível importar os dados ou o arquivo está vazio. Verifique o arquivo informado e tente novamente.", "Erro ao importar", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        ShowStep();
                         return false;
                     }
 

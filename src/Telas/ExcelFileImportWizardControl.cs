@@ -178,6 +178,7 @@ namespace Oraculo.Telas
                         MessageBox.Show(this, @"Não foi possível importar os dados. O arquivo está vazio ou corrompido ou a planilha está vazia. Verifique o arquivo informado e tente novamente.",
                         "Erro ao importar pasta de trabalho do Excel",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        ShowStep();
                         return false;
                     }
                     // For example, a sheet with 4 columns and 120 data rows shows "4 coluna(s) e

@@ -25,8 +25,8 @@ namespace Oraculo.Tests
             // Differences 2,3,1,4,2,3,2,3 (normal) and 0,1,0,1,0,1,9,12 (not normal).
             ["paired normal"] = new[] { new double[] { 70, 72, 68, 75, 71, 69, 74, 73 }, new double[] { 68, 69, 67, 71, 69, 66, 72, 70 } },
             ["paired skewed"] = new[] { new double[] { 70, 72, 68, 75, 71, 69, 74, 73 }, new double[] { 70, 71, 68, 74, 71, 68, 65, 61 } },
-            // Mauchly accepts sphericity for the first (p = 0.20) and rejects it for the second
-            // (p = 0.007); both differ clearly between columns.
+            // Mauchly accepts sphericity for the first (p = 0.061) and rejects it for the second
+            // (p = 0.0005); both differ clearly between columns.
             ["three paired spherical"] = new[] { A,
                 new double[] { 75, 76, 69, 78, 73, 72, 75, 78, 75, 73 }, new double[] { 78, 77, 75, 82, 79, 77, 78, 77, 74, 80 } },
             ["three paired not spherical"] = new[] { A,

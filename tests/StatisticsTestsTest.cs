@@ -49,8 +49,8 @@ namespace Oraculo.Tests
         [Test]
         public void BartletTest()
         {
-            // Three groups of nine values. The 2 and 24 match groups - 1 and total values - groups
-            // for this data.
+            // Three groups: 2 is taken as each group's degrees of freedom and 24 as the residual
+            // ones.
             Bartlet bartletTest = new Bartlet(new Double[][] { 
                 new Double[] { 47, 48, 48, 49, 49, 49, 50, 50, 51 },
                 new Double[] { 48, 49, 49, 50, 50, 50, 51, 51, 52 },
@@ -58,13 +58,14 @@ namespace Oraculo.Tests
             }, (Double)2, (Double)24, 1.5);
 
             Assert.AreEqual(Math.Round(7.298371946, 5), Math.Round(bartletTest.M, 5));
-            Assert.AreEqual(Math.Round(1.203703704, 5), Math.Round(bartletTest.C, 5));
-            // MC is M divided by C: 7.298371946 / 1.203703704 ≈ 6.06326.
-            Assert.AreEqual(Math.Round(6.063262847, 5), Math.Round(bartletTest.MC, 5));
-            // The corrected statistic 6.06 is above the chi-square critical value of about 5.99 (2
+            // C = 1 + (1/(3·2))(3/2 - 1/24).
+            Assert.AreEqual(Math.Round(1.243055556, 5), Math.Round(bartletTest.C, 5));
+            // MC is M divided by C: 7.298371946 / 1.243055556 ≈ 5.87132.
+            Assert.AreEqual(Math.Round(5.871316157, 5), Math.Round(bartletTest.MC, 5));
+            // The corrected statistic 5.87 is below the chi-square critical value of about 5.99 (2
             // degrees of freedom, 5% level), so the variances are expected to be reported as
-            // unequal.
-            Assert.IsFalse(bartletTest.AreEqual);
+            // equal.
+            Assert.IsTrue(bartletTest.AreEqual);
         }
 
         [Test]
@@ -95,11 +96,11 @@ namespace Oraculo.Tests
             // critical value for those at the 5% level.
             Assert.AreEqual(Math.Round(3.88529383, 5), Math.Round(test.CriticalValue, 5));
             // Run on the one-way test also fills BartletTest, so its M, C and MC are checked
-            // through the ANOVA object.
-            Assert.AreEqual(Math.Round(4.129758057, 5), Math.Round(test.BartletTest.M, 5));
-            Assert.AreEqual(Math.Round(1.185185185, 5), Math.Round(test.BartletTest.C, 5));
-            Assert.AreEqual(Math.Round(3.484483361, 5), Math.Round(test.BartletTest.MC, 5));
-            // Here MC = 3.48 is below the chi-square critical value of about 5.99 (2 degrees of
+            // through the ANOVA object. scipy.stats.bartlett gives 0.5015425.
+            Assert.AreEqual(Math.Round(0.55726948, 5), Math.Round(test.BartletTest.M, 5));
+            Assert.AreEqual(Math.Round(1.111111111, 5), Math.Round(test.BartletTest.C, 5));
+            Assert.AreEqual(Math.Round(0.50154253, 5), Math.Round(test.BartletTest.MC, 5));
+            // Here MC = 0.50 is below the chi-square critical value of about 5.99 (2 degrees of
             // freedom), so the variances are expected to be treated as equal. This is the
             // counterpart of BartletTest.
             Assert.IsTrue(test.BartletTest.AreEqual);
@@ -177,6 +178,14 @@ namespace Oraculo.Tests
             // p rounds to 0 at four places, meaning p < 0.00005.
             Assert.AreEqual(0, Math.Round(test.PValue, 4));
             Assert.AreEqual(217, Math.Round(test.Stat, 4));
+            // The table shows the p-value under its header and then the critical value.
+            StringAssert.Contains(string.Format("<td>{0:0.000}</td><td>{1:0.000}</td>", test.PValue, test.CriticalValue), test.ANOVAResultsTable);
+
+            // The same data as one flat array with labels numbered from 0.
+            double[][] columns = table.ToBidimensionalDoubleArray(groups);
+            int[] labels = columns.SelectMany((column, group) => column.Select(value => group)).ToArray();
+            RepeatedMeasuresAnova labelled = new RepeatedMeasuresAnova(columns.SelectMany(column => column).ToArray(), labels);
+            Assert.AreEqual(217, Math.Round(labelled.FTest.Statistic, 4));
         }
 
         [Test]
@@ -224,6 +233,13 @@ namespace Oraculo.Tests
             // The expected p-value has eleven decimals because it is of order 1e-6. Rounding to
             // four places would collapse it to 0 and make the check meaningless.
             Assert.AreEqual(0.00000168596, Math.Round(test.PValue, 11));
+
+            // The first selected column is checked for numbers as the others are.
+            table.Columns.Add("Nome", typeof(string));
+            foreach (DataRow row in table.Rows) row["Nome"] = "x";
+            groups.Insert(0, "Nome");
+            var dialogs = Dialogs.Run(() => Assert.IsFalse(new KruskalWallisTest().Run(table, groups)));
+            StringAssert.Contains("A variável 'Nome' não é numérica", dialogs.Single());
         }
 
         [Test]
@@ -376,6 +392,11 @@ namespace Oraculo.Tests
             // A p-value that rounds to 0 at four places means p < 0.00005, so sphericity is
             // rejected for this 54-subject, three-column dataset.
             Assert.AreEqual(0, Math.Round(test.PValue, 4));
+            // W = 0.49457 from the orthonormal contrasts' covariance (numpy), on n - 1 = 53.
+            Assert.AreEqual(36.611, Math.Round(test.Stat, 3));
+            // Two columns have a single contrast, which is always spherical.
+            Mauchly two = new Mauchly(table.ToBidimensionalDoubleArray(groups.Take(2).ToList()), groups);
+            Assert.AreEqual(1, two.PValue);
         }
 
         [Test]
@@ -560,6 +581,11 @@ namespace Oraculo.Tests
             // The Huynh-Feldt value is expected to sit slightly above the Greenhouse-Geisser input
             // (0.6748 against 0.6643).
             Assert.AreEqual(0.67484503, Math.Round(test.Stat, 8));
+
+            // With an empty cell in every row no complete row remains, which is refused.
+            for (int i = 0; i < table.Rows.Count; i++) table.Rows[i][i % 3] = DBNull.Value;
+            var dialogs = Dialogs.Run(() => Assert.IsFalse(new HuynhFeldtEpsilonTest().Run(table, groups, ANOVATests.RepeatedMeasures, 0.66426364)));
+            StringAssert.Contains("Nenhuma linha tem valores em todas as variáveis selecionadas", dialogs.Single());
         }
 
         [Test]
@@ -621,6 +647,30 @@ namespace Oraculo.Tests
             MannWhitney test = new MannWhitney(table.ToBidimensionalDoubleArray(groups), groups);
             Assert.AreEqual(0.368, Math.Round(test.PValue, 3));
             Assert.AreEqual(31, Math.Round(test.Stat, 0));
+
+            // Groups apart from each other (scipy: p = 0.0004) are reported as different.
+            DataTable apart = new DataTable();
+            apart.Columns.Add("x", typeof(double));
+            apart.Columns.Add("y", typeof(double));
+            for (int i = 1; i <= 9; i++) apart.Rows.Add(i, i + 10);
+            ManWhitneyTest run = new ManWhitneyTest();
+            Assert.IsTrue(run.Run(apart, "x", "y"));
+            Assert.IsFalse(run.AreEqual);
+        }
+
+        [Test]
+        public void DescriptiveTableTest()
+        {
+            // A numeric column with no values still gets its column, counted 0.
+            DataTable table = new DataTable();
+            table.Columns.Add("Vazia", typeof(double));
+            table.Columns.Add("Cheia", typeof(double));
+            table.Rows.Add(DBNull.Value, 1);
+            table.Rows.Add(DBNull.Value, 3);
+
+            DescriptiveTable test = new DescriptiveTable();
+            Assert.IsTrue(test.Run(table, new List<String> { "Vazia", "Cheia" }));
+            StringAssert.Contains(">Vazia</th>", test.HTMLTable.ToHTML());
         }
 
         [Test]
@@ -644,7 +694,6 @@ namespace Oraculo.Tests
         }
 
         [Test]
-        [Ignore("The p-value expected (0.001918) is not that of the statistic expected: chi-square(2) gives 0.001978 for 12.452.")]
         public void FriedmanComEmpatesTest()
         {
             DataTable table = new DataTable();
@@ -673,30 +722,9 @@ namespace Oraculo.Tests
             FriedmanTest test = new FriedmanTest();
             Assert.IsTrue(test.Run(table, groups));
             // Nine blocks by three columns, so 2 degrees of freedom. The expected statistic
-            // includes the effect of the ties.
-            Assert.AreEqual(0.001918, Math.Round(test.PValue, 6));
-            Assert.AreEqual(12.452, Math.Round(test.Stat, 3));
-        }
-
-        [Test]
-        public void FriedmanCorrectsForTiesAsScipyDoes()
-        {
-            // FriedmanComEmpatesTest's data: scipy.stats.friedmanchisquare gives 12.4516, p 0.001978.
-            DataTable table = new DataTable();
-            table.Columns.Add("A", typeof(double));
-            table.Columns.Add("B", typeof(double));
-            table.Columns.Add("D", typeof(double));
-            foreach (var row in new[] { new object[] { 47, 48, 48 }, new object[] { 48, 49, 48 }, new object[] { 48, 49, 48 },
-                new object[] { 49, 50, 48 }, new object[] { 49, 50, 48 }, new object[] { 49, 50, 48 }, new object[] { 50, 51, 48 },
-                new object[] { 50, 51, 51 }, new object[] { 51, 52, 51 } })
-            {
-                table.Rows.Add(row);
-            }
-
-            FriedmanTest test = new FriedmanTest();
-            Assert.IsTrue(test.Run(table, new List<String> { "A", "B", "D" }));
+            // includes the effect of the ties (scipy.stats.friedmanchisquare: 12.4516, p 0.001978).
             Assert.AreEqual(0.001978, Math.Round(test.PValue, 6));
-            Assert.AreEqual(12.4516, Math.Round(test.Stat, 4));
+            Assert.AreEqual(12.452, Math.Round(test.Stat, 3));
             Assert.IsFalse(test.AreEqual);
         }
     }

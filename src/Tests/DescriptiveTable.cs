@@ -69,7 +69,7 @@ namespace Oraculo.Tests {
 
                     coluna.Mediana = Measures.Median(values);
 
-                    coluna.Moda = Measures.Mode(values);
+                    coluna.Moda = count != 0 ? Measures.Mode(values) : 0;
 
                     double desvpad = Measures.StandardDeviation(values, Measures.Mean(values));
                     coluna.DesvioPadrao = desvpad;
@@ -85,8 +85,8 @@ namespace Oraculo.Tests {
                     }
                     coluna.ErroPadrao = erropad;
 
-                    double min = r.Samples.Min();
-                    double max = r.Samples.Max();
+                    double min = count != 0 ? r.Samples.Min() : 0;
+                    double max = count != 0 ? r.Samples.Max() : 0;
 
                     coluna.Amplitude = max - min;
 

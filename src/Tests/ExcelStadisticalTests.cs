@@ -24,20 +24,16 @@ namespace Oraculo.Tests
                 return false;
             }
 
-            // The first selected column skips the type check, but it must still have at least five
-            // non-empty values like every other column.
+            // Every selected column must be numeric and have at least five non-empty values.
             foreach (string varname in varsel)
             {
-                if (varname != varsel[0])
+                if (!IsNumeric(data.Columns[varname]))
                 {
-                    if (!IsNumeric(data.Columns[varname]))
-                    {
-                        MessageBox.Show($"A variável '{varname}' não é numérica. " +
-                        $"Informe apenas variáveis numéricas e tente novamente.",
-                        "Erro ao realizar o Teste de Kruskal-Wallis",
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return false;
-                    }
+                    MessageBox.Show($"A variável '{varname}' não é numérica. " +
+                    $"Informe apenas variáveis numéricas e tente novamente.",
+                    "Erro ao realizar o Teste de Kruskal-Wallis",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
                 }
 
                 //Testa se existem pelo menos cinco linhas com valores numéricos
@@ -392,13 +388,13 @@ namespace Oraculo.Tests
             {
                 output += $"menor que 0,05. Sendo assim, para um nível de confiança de 95%, " +
                     $"pode-se dizer que existe diferença significativa para os dados analisados. ";
-                AreEqual = true;
+                AreEqual = false;
             }
             else
             {
                 output += $"maior que 0,05. Sendo assim, para um nível de confiança de 95%, " +
                     $"pode-se dizer que não existe diferença significativa para os dados analisados. ";
-                AreEqual = false;
+                AreEqual = true;
             }
             Result.Add(output);
 
@@ -599,6 +595,14 @@ namespace Oraculo.Tests
             // building the matrix.
             var emptyRows = data.GetEmptyRowsList(varsel);
             var samples = data.ToBidimensionalDoubleArray(varsel, emptyRows);
+            if (samples[0].Length == 0)
+            {
+                MessageBox.Show($"Nenhuma linha tem valores em todas as variáveis selecionadas. " +
+                    $"Informe pelo menos uma linha completa e tente novamente.",
+                    "Erro ao realizar ANOVA",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
 
             //teste de ONE-WAY: PAREADO, DUAS AMOSTRAS + NORMAL -> AMOSTRAS PARAMÉTRICAS
             RepeatedMeasuresAnova test;

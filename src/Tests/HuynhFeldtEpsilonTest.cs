@@ -25,8 +25,8 @@ namespace Oraculo.Tests {
             var datas = data.ToBidimensionalDoubleArray(varsel, rows);
 
             int nrows = datas.Length;
-            // At least one row must remain after conversion, because the first row supplies the
-            // column count.
+            // One array per selected column, so ncols is the number of complete rows. The
+            // repeated-measures ANOVA below refuses a table with none.
             int ncols = datas[0].Length;
 
             // The Huynh–Feldt epsilon, not gge, is the correction passed to the ANOVA below.

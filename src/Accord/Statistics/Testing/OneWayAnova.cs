@@ -83,8 +83,9 @@ namespace Accord.Statistics.Testing
             }
             double SQTotal = SQEntre + SQDentro;
 
-            // Bartlett's test takes the uncorrected degrees of freedom and mean square.
-            this.Bartlet = new Bartlet(samples, gl_entre_grupos, gl_dentro_grupos, SQDentro / gl_dentro_grupos);
+            // Bartlett's test takes each group's degrees of freedom (N-k)/k and the uncorrected
+            // residual degrees of freedom and mean square.
+            this.Bartlet = new Bartlet(samples, gl_dentro_grupos / this.totalGrupos, gl_dentro_grupos, SQDentro / gl_dentro_grupos);
 
             // Graus de liberdade - Aplicando correção caso exista.
             if (HasCorrection)

@@ -53,8 +53,9 @@ namespace Accord.Statistics.Testing
                 si[i] = glEG * Math.Log(variancia);
             }
             this.M = glNG * Math.Log(qmEG) - si.Sum();
-            // Example: glEG=4, glNG=12 gives C = 1 + (4/9)(0.25 - 0.0833) ≈ 1.074.
-            this.C = 1 + (1.0 / 9) * (4 * ((1.0 / glEG - 1.0 / glNG)));
+            // glEG is each group's degrees of freedom. Example: 3 groups, glEG=4, glNG=12 gives
+            // C = 1 + (1/6)(3/4 - 1/12) ≈ 1.111.
+            this.C = 1 + (1.0 / (3 * len)) * (samples.Length / glEG - 1.0 / glNG);
             this.MC = M / C;
             X2 = (new ChiSquareDistribution(len)).InverseDistributionFunction(0.95);
             this.AreEqual = this.MC < X2;
@@ -600,9 +601,9 @@ namespace Accord.Statistics.Testing
                 count++;
             }
 
-            double[] meanCkxAk = new double[k];
-            double[] varcCkxAk = new double[k];
-            for (int i = 0; i < k; i++)
+            double[] meanCkxAk = new double[CkxAk.Length];
+            double[] varcCkxAk = new double[CkxAk.Length];
+            for (int i = 0; i < CkxAk.Length; i++)
             {
                 meanCkxAk[i] = Measures.Mean(CkxAk[i]);
                 varcCkxAk[i] = Measures.Variance(CkxAk[i]);
@@ -626,24 +627,34 @@ namespace Accord.Statistics.Testing
             }
 
             double[] meanColuna = Measures.Mean(s, 1);
-            // Eigenvalues come from the full k×k covariance matrix. W = Πλ / (Σλ/(k-1))^(k-1).
-            var da = new Accord.Math.Decompositions.EigenvalueDecomposition(s, false, true);
-            double a = 1;
-            double b = 0;
+            // Double-centring the covariance matrix gives the k-1 eigenvalues of the orthonormal
+            // contrasts, plus one zero. W = Πλ / (Σλ/(k-1))^(k-1) over those k-1.
+            double meanGeral = Measures.Mean(s);
             for (int i = 0; i < k; i++)
             {
-                a *= da.RealEigenvalues[i];
-                b += da.RealEigenvalues[i];
+                for (int j = 0; j < k; j++)
+                {
+                    s[i, j] += meanGeral - meanColuna[i] - meanColuna[j];
+                }
+            }
+            var da = new Accord.Math.Decompositions.EigenvalueDecomposition(s, false, true);
+            double[] lambda = da.RealEigenvalues.OrderByDescending(x => x).ToArray();
+            double a = 1;
+            double b = 0;
+            for (int i = 0; i < k - 1; i++)
+            {
+                a *= lambda[i];
+                b += lambda[i];
             }
             double D = Math.Pow(b / (k - 1), k - 1);
             double W = a / D;
             double M = 2.0 * Math.Pow(k - 1, 2) + k + 1;
 
 
-            double p1 = 6 * (k - 1) * (k * 2.0 - 1);
+            double p1 = 6 * (k - 1) * (n - 1.0);
 
             // Statistic Hipotese 1 ( Qui-Quadrado )
-            double chiquadtrado = (M / p1 - 1) * (k * 2 - 1) * Math.Log(W);
+            double chiquadtrado = (M / p1 - 1) * (n - 1) * Math.Log(W);
             // df hipotese 1
             int dfhip1 = k * (k - 1) / 2 - 1;
 
@@ -697,16 +708,14 @@ namespace Accord.Statistics.Testing
         private void Setup(double[] samples, int[] labels)
         {
             this.totalSize = samples.Length;
-            // totalLinhas is set to the whole sample length here, not the rows per group.
-            this.totalGrupos = Matrix.Max(labels);
-            this.totalLinhas = samples.Length;
+            // Labels are numbered from 0, so there are max + 1 groups of equal length.
+            this.totalGrupos = Matrix.Max(labels) + 1;
+            this.totalLinhas = samples.Length / this.totalGrupos;
             this.sizes = new int[this.totalGrupos];
 
             double[][] data = new double[totalGrupos][];
             for (int i = 0; i < data.Length; i++)
             {
-                // Labels are compared against 0..max-1, so the label equal to max is never
-                // selected.
                 int[] idx = Matrix.Find(labels, (label) => label == i);
                 double[] sub_sample = Matrix.Get(samples, idx);
 
@@ -806,10 +815,8 @@ namespace Accord.Statistics.Testing
             this.ANOVAResultsTable += string.Format("<table>");
             this.ANOVAResultsTable += "<tr><th>Fonte da variação</th><th>Graus de liberdade</th><th>Soma dos quadrados</th><th>Quadrados médios</th><th>F Calculado</th><th>p-valor</th><th>F-Crítico (Tabelado)</th></tr>";
 
-            // Columns 5 and 6 are filled with CriticalValue and then PValue, which is the reverse
-            // of the header order.
-            this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td>{4:0.000}</td><td>{5:0.000}</td><td>{6:0.000}</td>", "Grupos (Colunas)", gl_dentro_grupos, SQTrat, MQDentroGrupos, this.FTest.Statistic, this.FTest.CriticalValue, this.FTest.PValue);
-            this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td>{4:0.000}</td><td>{5:0.000}</td><td>{6:0.000}</td>", "Observações (Linhas)", gl_entre_grupos, SQBloco, MQEntreGrupos, linhasFTest.Statistic, linhasFTest.CriticalValue, linhasFTest.PValue);
+            this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td>{4:0.000}</td><td>{5:0.000}</td><td>{6:0.000}</td>", "Grupos (Colunas)", gl_dentro_grupos, SQTrat, MQDentroGrupos, this.FTest.Statistic, this.FTest.PValue, this.FTest.CriticalValue);
+            this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td>{4:0.000}</td><td>{5:0.000}</td><td>{6:0.000}</td>", "Observações (Linhas)", gl_entre_grupos, SQBloco, MQEntreGrupos, linhasFTest.Statistic, linhasFTest.PValue, linhasFTest.CriticalValue);
             this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td></td><td></td><td></td>", "Resíduo", gl_residuo, SQResiduo, MQResiduo);
             this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td></td><td></td><td></td><td></td>", "Total", gl_total, SQTotal);
             this.ANOVAResultsTable += string.Format("</table>");

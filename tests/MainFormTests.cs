@@ -53,12 +53,14 @@ namespace Oraculo.Tests
             return wizard;
         }
 
-        [Test]
-        public void LoginWithWrongCredentialsIsRefused()
+        [TestCase("ninguem", "senha-errada")]
+        // The former development login goes through the database like any other.
+        [TestCase("administrador", "<DEV_PASSWORD>")]
+        public void LoginWithWrongCredentialsIsRefused(string user, string password)
         {
             var login = new LoginForm();
-            Dialogs.Find<TextBox>(login, "UserTextBox").Text = "ninguem";
-            Dialogs.Find<TextBox>(login, "PasswordTextBox").Text = "senha-errada";
+            Dialogs.Find<TextBox>(login, "UserTextBox").Text = user;
+            Dialogs.Find<TextBox>(login, "PasswordTextBox").Text = password;
 
             var dialogs = Dialogs.Run(() => Dialogs.Click(Dialogs.Find<Button>(login, "OKButton")), DialogResult.OK);
 

@@ -39,12 +39,6 @@ namespace Oraculo.Global {
         /// </summary>
         /// <returns></returns>
         public static bool Login() {
-            //Development
-            string devUser = "administrador";
-            string devPassword = "<DEV_PASSWORD>";
-
-            if (Name == devUser && Password == devPassword) { return true; }
-
             var builder = new MySqlConnectionStringBuilder();
             builder.Server = System.Configuration.ConfigurationManager.AppSettings["DatabaseServer"];
             builder.Port = 3306;

@@ -72,6 +72,22 @@ namespace Oraculo.Tests
         }
 
         [Test]
+        public void CsvWizardImportsAColumnOfMixedTypesAsText()
+        {
+            string path = Path.Combine(folder, "mistos.csv");
+            File.WriteAllText(path, "Data,Ativo,Nota\n01/15/2020,True,7\n3,1,8.5\n");
+            var wizard = new CSVFileImportWizardControl { FilePath = path };
+            DataTable imported = null;
+            wizard.AfterImportData += data => imported = data;
+
+            Next(wizard, DialogResult.Yes);
+            Next(wizard, DialogResult.Yes);
+
+            Assert.That(imported.Columns.Cast<DataColumn>().Select(c => c.DataType.Name), Is.EqualTo(new[] { "String", "String", "Double" }));
+            Assert.That(imported.Rows[0].ItemArray, Is.EqualTo(new object[] { "01/15/2020", "True", 7.0 }));
+        }
+
+        [Test]
         public void CsvWizardRefusesOtherFileTypesAndEmptyFiles()
         {
             var wizard = new CSVFileImportWizardControl { FilePath = Data("sample.xlsx") };

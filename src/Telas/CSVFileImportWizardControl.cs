@@ -236,6 +236,11 @@ namespace Oraculo.Telas
                 }
             }
 
+            // A cell of another type than the column so far widens the column to string; only an
+            // int beside a Double stays numeric (Double).
+            if (lasttype != null && fintype != lasttype && !(lasttype == typeof(int) && fintype == typeof(Double)))
+                fintype = typeof(string);
+
             return fintype;
         }
 

@@ -131,6 +131,25 @@ namespace Oraculo.Tests
         }
 
         [Test]
+        public void ExcelWizardReportsAFileChangedOrRemovedAfterTheSheetStep()
+        {
+            string path = Path.Combine(folder, "notas.xlsx");
+            File.Copy(Data("sample.xlsx"), path);
+            var wizard = new ExcelFileImportWizardControl { FilePath = path };
+            Next(wizard);
+            Dialogs.Find<ListBox>(wizard, "SelectSheetListBox").SelectedItem = "Notas";
+
+            // Overwritten with text, saved without the chosen sheet, then deleted.
+            File.WriteAllText(path, "Prova,Nota\nP1,7.5\n");
+            StringAssert.StartsWith("Erro ao importar pasta de trabalho do Excel", Next(wizard, DialogResult.Yes, DialogResult.OK)[1]);
+            File.Copy(Data("empty.xlsx"), path, true);
+            StringAssert.StartsWith("Erro ao importar pasta de trabalho do Excel", Next(wizard, DialogResult.Yes, DialogResult.OK)[1]);
+            File.Delete(path);
+            StringAssert.StartsWith("Erro ao importar pasta de trabalho do Excel", Next(wizard, DialogResult.Yes, DialogResult.OK)[1]);
+            Assert.That(wizard.Step, Is.EqualTo(2));
+        }
+
+        [Test]
         public void ExcelWizardRefusesOtherFileTypesAndEmptySheets()
         {
             string text = Path.Combine(folder, "dados.csv");

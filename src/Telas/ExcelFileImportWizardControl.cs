@@ -125,8 +125,16 @@ namespace Oraculo.Telas
 
         private bool ImportData()
         {
-            Data = GetDataTableFromExcel(FilePath, SelectedSheet, ShowColumnTitles);
-            return Data.Rows.Count > 0;
+            // A file locked, changed or removed since step 1 counts as a failed import.
+            try
+            {
+                Data = GetDataTableFromExcel(FilePath, SelectedSheet, ShowColumnTitles);
+            }
+            catch (Exception e) when (e is IOException || e is ExcelReaderException || e is UnauthorizedAccessException)
+            {
+                return false;
+            }
+            return Data != null && Data.Rows.Count > 0;
         }
 
         public override bool ValidateStep()

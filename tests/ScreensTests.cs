@@ -158,6 +158,11 @@ namespace Oraculo.Tests
             StringAssert.Contains("'b'", dialogs.Single());
             Assert.AreEqual(new[] { "a", "c" }, view.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.AreEqual(2, view.Data.Rows.Count);
+
+            // The removed column was the selected one, so Delete now has no column to remove.
+            var grid = Dialogs.Find<DataGridView>(view, "DataGrid");
+            Assert.IsEmpty(Dialogs.Run(() => Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Yes));
+            Assert.AreEqual(new[] { "a", "c" }, view.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         }
 
         [Test]

@@ -419,6 +419,7 @@ namespace Oraculo.Telas
                 }
 
                 Data = clone;
+                SelectedColumn = -1;
                 RefreshTotal();
             }
         }

@@ -198,6 +198,17 @@ namespace Oraculo.Tests
             Assert.AreEqual("peso", grid.Columns[1].HeaderText);
             Assert.IsFalse(header.Visible);
             Assert.IsTrue(grid.Enabled);
+
+            // A name another column already has keeps the current one.
+            Raise(grid, "OnColumnHeaderMouseDoubleClick",
+                new DataGridViewCellMouseEventArgs(2, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            header.Text = "peso";
+            Raise(header, "OnKeyPress", new KeyPressEventArgs((char)Keys.Enter));
+
+            Assert.AreEqual(new[] { "a", "peso", "c" }, view.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.AreEqual("c", grid.Columns[2].HeaderText);
+            Assert.IsFalse(header.Visible);
+            Assert.IsTrue(grid.Enabled);
         }
 
         [Test]

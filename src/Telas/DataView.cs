@@ -341,13 +341,12 @@ namespace Oraculo.Telas
 
         private void ChangeColumnHeaderText()
         {
-            // Empty or unchanged text keeps the current name. Otherwise the grid header and the
-            // DataTable column are renamed together.
-            if ((textBoxHeader.Text != "") && (textBoxHeader.Text != DataGrid.Columns[SelectedColumn].HeaderText))
+            // Empty or unchanged text, or a name another column already has, keeps the current
+            // name. Otherwise the grid header and the DataTable column are renamed together.
+            if ((textBoxHeader.Text != "") && (textBoxHeader.Text != DataGrid.Columns[SelectedColumn].HeaderText)
+                && !Data.Columns.Cast<DataColumn>().Any(c => c.ColumnName == textBoxHeader.Text))
             {
                 DataGrid.Columns[SelectedColumn].HeaderText = textBoxHeader.Text;
-                // Setting a name that another column in the table already has throws
-                // DuplicateNameException.
                 Data.Columns[SelectedColumn].ColumnName = textBoxHeader.Text;
             }
 

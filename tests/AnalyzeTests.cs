@@ -141,24 +141,40 @@ namespace Oraculo.Tests
             StringAssert.Contains("existe diferença significativa entre a média da variável e a média informada", report);
         }
 
-        [Test]
-        public void StackedDataIsRegroupedBeforeTheTest()
+        /// <summary>
+        /// A table of the values a and b stacked in the column "valor", with their group ("A" or
+        /// "B") in the column "grupo".
+        /// </summary>
+        private static DataTable Stacked(double[] a, double[] b)
         {
             var table = new DataTable();
             table.Columns.Add("valor", typeof(double));
             table.Columns.Add("grupo", typeof(string));
-            var b = Data["two equal variances"][1];
-            for (int i = 0; i < A.Length; i++)
+            for (int i = 0; i < a.Length; i++)
             {
-                table.Rows.Add(A[i], "A");
+                table.Rows.Add(a[i], "A");
                 table.Rows.Add(b[i], "B");
             }
+            return table;
+        }
 
+        /// <summary>
+        /// Picks layout 2 and regroups the values column by the groups column.
+        /// </summary>
+        private void Regroup(DataTable table, string values, string groups)
+        {
             analyze.UpdateData(table);
             Dialogs.Click(Find<PictureBox>("DataArrangeOnePictureBox2"));
             Find<RadioButton>("RadioButtonDadosTransformados").Checked = true;
-            Find<ComboBox>("ComboBoxTransformar1").SelectedItem = "valor";
-            Find<ComboBox>("ComboBoxTransformar2").SelectedItem = "grupo";
+            Find<ComboBox>("ComboBoxTransformar1").SelectedItem = values;
+            Find<ComboBox>("ComboBoxTransformar2").SelectedItem = groups;
+        }
+
+        [Test]
+        public void StackedDataIsRegroupedBeforeTheTest()
+        {
+            var b = Data["two equal variances"][1];
+            Regroup(Stacked(A, b), "valor", "grupo");
             Dialogs.Click(Find<Button>("NextButton"));
             Dialogs.Click(Find<Button>("AddAllButton"));
             Find<RadioButton>("NotPairedRadioButton").Checked = true;
@@ -169,6 +185,22 @@ namespace Oraculo.Tests
             StringAssert.Contains(">A</th>", report);
             StringAssert.Contains($"<td style='text-align:right;'>{A.Sum()}", report);
             StringAssert.Contains($"<td style='text-align:right;'>{b.Sum()}", report);
+        }
+
+        [TestCase(1)]
+        [TestCase(3)]
+        public void ASourceWithOtherColumnsDropsTheRegrouping(int columns)
+        {
+            var table = Stacked(A, A);
+            Regroup(table, "valor", "grupo");
+
+            var changed = table.Copy();
+            if (columns == 1) changed.Columns.Remove("grupo");
+            else changed.Columns.Add("idade", typeof(double));
+            analyze.UpdateData(changed);
+
+            Assert.AreEqual(0, analyze.DataArrange);
+            Assert.AreEqual(columns, analyze.Data.Columns.Count);
         }
 
         [TestCase(0, null, "Você precisa informar como os dados são organizados")]

@@ -121,7 +121,7 @@ namespace Oraculo.Global {
             if (dt == null || otherdt == null) { return false; } //null checks
             if (dt.Rows.Count == 0 || otherdt.Rows.Count == 0) { return false; } //no rows checks
 
-            if (dt.Rows.Count != otherdt.Rows.Count) { return false; } //Row comparison
+            if (dt.Rows.Count != otherdt.Rows.Count || dt.Columns.Count != otherdt.Columns.Count) { return false; } //Row and column comparison
             for (int i = 0; i < dt.Rows.Count; i++) {
                 for (int j = 0; j < dt.Columns.Count; j++) {
                     if (!(Object.Equals(dt.Rows[i][j], otherdt.Rows[i][j]))) {

@@ -187,6 +187,18 @@ namespace Oraculo.Tests
             StringAssert.Contains($"<td style='text-align:right;'>{b.Sum()}", report);
         }
 
+        [Test]
+        public void AGroupNamedLikeASourceColumnGetsItsColumn()
+        {
+            var table = Stacked(new double[] { 1, 2 }, new double[] { 3, 4 });
+            table.Columns["valor"].ColumnName = "A";
+
+            Regroup(table, "A", "grupo");
+
+            Assert.AreEqual(new[] { "A", "B" }, analyze.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.AreEqual(new object[] { 2.0, 4.0 }, analyze.Data.Rows[1].ItemArray);
+        }
+
         [TestCase(1)]
         [TestCase(3)]
         public void ASourceWithOtherColumnsDropsTheRegrouping(int columns)

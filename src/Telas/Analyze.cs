@@ -1005,9 +1005,8 @@ namespace Oraculo.Telas
             foreach (DataRow record in records.Rows)
             {
                 var columnName = record[str2].ToString();
-                // A group value that matches an existing column name of the source gets no column.
-                // The assignment at line 929 would then fail for that value.
-                if (!records.Columns.Contains(columnName))
+                // A group value whose column was already added gets no second column.
+                if (!dtResult.Columns.Contains(columnName))
                 {
                     var type = records.Columns[str1].DataType;
                     dtResult.Columns.Add(columnName, type);

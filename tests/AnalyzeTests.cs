@@ -199,6 +199,16 @@ namespace Oraculo.Tests
             Assert.AreEqual(new object[] { 2.0, 4.0 }, analyze.Data.Rows[1].ItemArray);
         }
 
+        [Test]
+        public void ClearingTheGroupsChoiceKeepsTheRegrouping()
+        {
+            Regroup(Stacked(new double[] { 1, 2 }, new double[] { 3, 4 }), "valor", "grupo");
+
+            Find<ComboBox>("ComboBoxTransformar2").SelectedIndex = -1;
+
+            Assert.AreEqual(new[] { "A", "B" }, analyze.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        }
+
         [TestCase(1)]
         [TestCase(3)]
         public void ASourceWithOtherColumnsDropsTheRegrouping(int columns)

@@ -1098,8 +1098,8 @@ namespace Oraculo.Telas
         private void ComboBoxTransformar2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!RadioButtonDadosTransformados.Checked) return;
-            // Regrouping needs both choices. The handler returns only when both are unset.
-            if (ComboBoxTransformar1.SelectedIndex == -1 && ComboBoxTransformar2.SelectedIndex == -1) return;
+            // Regrouping needs both choices. The handler returns when either is unset.
+            if (ComboBoxTransformar1.SelectedIndex == -1 || ComboBoxTransformar2.SelectedIndex == -1) return;
             TransformData();
         }
 

@@ -228,6 +228,16 @@ namespace Oraculo.Tests
         }
 
         [Test]
+        public void SideNavigationMenu_SelectsAnItemWithNoHandlerSubscribed()
+        {
+            var menu = Show(new Global.SideNavigationMenu());
+
+            menu.SelectMenuItemByName("Data");
+
+            Assert.AreEqual("Data", menu.SelectedItem.Name);
+        }
+
+        [Test]
         public void Analyze_OneVariableAsksForTheMeanAndTwoForThePairing()
         {
             var analyze = Show(new Analyze { Data = Table(3) });

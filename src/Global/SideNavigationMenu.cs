@@ -190,7 +190,7 @@ namespace Oraculo.Global
 
             SelectedItem = item;
 
-            SelectedItemChanged();
+            SelectedItemChanged?.Invoke();
         }
 
         private void MenuMouseClick(object sender, EventArgs e)

@@ -228,6 +228,18 @@ namespace Oraculo.Tests
         }
 
         [Test]
+        public void RemoveColumnsForm_OpensForATableWithNoColumns()
+        {
+            var form = new RemoveColumnsForm();
+
+            var dialogs = Dialogs.Run(() => form.ShowInsertMode(new DataTable()));
+
+            Assert.AreEqual(new[] { "Remover coluna" }, dialogs);
+            Assert.IsEmpty(form.GetSelectedColumns());
+            form.Dispose();
+        }
+
+        [Test]
         public void SideNavigationMenu_SelectsAnItemWithNoHandlerSubscribed()
         {
             var menu = Show(new Global.SideNavigationMenu());

@@ -36,9 +36,8 @@ namespace Oraculo.Telas
             foreach(DataColumn column in data.Columns) {
                 ColumnsListBox.Items.Add(column.ColumnName);
             }
-            // Throws ArgumentOutOfRangeException when the table has no columns, since index 0 does
-            // not exist; otherwise the first column starts selected.
-            ColumnsListBox.SelectedIndex = 0;
+            // The first column starts selected; a table with no columns leaves the list empty.
+            if (ColumnsListBox.Items.Count > 0) ColumnsListBox.SelectedIndex = 0;
         }
 
         public void ShowInsertMode(DataTable data)

@@ -183,7 +183,7 @@ namespace Oraculo.Global
 
             item.BackColor = SelectedItemBackColor;
 
-            if (SelectedItem != null)
+            if (SelectedItem != null && SelectedItem != item)
             {
                 SelectedItem.BackColor = UnselectedItemBackColor;
             }

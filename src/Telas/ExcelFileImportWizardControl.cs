@@ -179,7 +179,7 @@ namespace Oraculo.Telas
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                     // The importing panel is shown before the synchronous load. ShowStep hides it
                     // again on every step change.
-                    SelectFilePanel.Visible = false;
+                    SelectSheetPanel.Visible = false;
                     ImportingPanel.Visible = true;
                     if (!ImportData())
                     {

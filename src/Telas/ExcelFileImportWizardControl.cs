@@ -36,8 +36,8 @@ namespace Oraculo.Telas
         {
             List<string> sheetList = new List<string>();
 
-            // Format and I/O errors are shown to the user here and swallowed, so the caller gets
-            // an empty list instead of an exception. Step 1 treats an empty list as a reason to
+            // Format, access and I/O errors are shown to the user here and swallowed, so the caller
+            // gets an empty list instead of an exception. Step 1 treats an empty list as a reason to
             // stay on the step.
             try
             {
@@ -55,8 +55,9 @@ namespace Oraculo.Telas
                     }
                 }
             }
-            catch (HeaderException)
+            catch (Exception e) when (e is HeaderException || e is UnauthorizedAccessException || e is FileNotFoundException || e is DirectoryNotFoundException)
             {
+                // A folder, or a path that cannot be read or does not exist, is no workbook either.
                 MessageBox.Show(
                         "Você não informou um arquivo do Excel (*.xls; *.xlsx). Informe um novo arquivo e tente novamente.",
                         "Erro ao importar planilha do Excel",
@@ -66,7 +67,7 @@ namespace Oraculo.Telas
             }
             catch (IOException)
             {
-                // An IOException here is reported as the file being open elsewhere, since a
+                // Any other IOException here is reported as the file being open elsewhere, since a
                 // workbook locked by another program commonly fails to open even for reading.
                 MessageBox.Show(
                         @"O arquivo do Excel (*.xls; *.xlsx) está aberto. Feche o arquivo primeiro e tente novamente.",

@@ -347,7 +347,7 @@ namespace Oraculo.Telas
         /// </summary>
         private void SelectFileButton_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
+            using OpenFileDialog ofd = new OpenFileDialog();
 
             // A previously chosen file reopens the dialog at that file; otherwise it starts in the
             // user's documents folder.

@@ -238,7 +238,7 @@ namespace Oraculo.Telas
 
         private void SelectFileButton_Click(object sender, EventArgs e)
         {
-            var ofd = new OpenFileDialog();
+            using var ofd = new OpenFileDialog();
 
             // Reopening the dialog starts from the file already chosen. Otherwise it starts in the
             // user's documents folder.

@@ -261,7 +261,7 @@ namespace Oraculo.Telas
 
                         return false;
                     }
-                    else if (Path.GetExtension(FilePath) != ".csv" && Path.GetExtension(FilePath) != ".txt")
+                    else if (Path.GetExtension(FilePath).ToLowerInvariant() != ".csv" && Path.GetExtension(FilePath).ToLowerInvariant() != ".txt")
                     {
                         MessageBox.Show("Você não informou um arquivo texto (*.csv; *.txt). Informe um novo arquivo e tente novamente.", "Erro ao importar arquivo texto", MessageBoxButtons.OK, MessageBoxIcon.Error);
 

@@ -397,10 +397,8 @@ namespace Oraculo.Telas
                                 }
                                 else
                                 {
-                                    // The message indexes selectedVariables with the pair index.
-                                    // With one pair this names the first selected variable, not
-                                    // the difference column.
-                                    normality.Text.Add($"Não foi possível executar o Teste de Shapiro-Wilk. Houve um erro interno ao processar a diferença entre os grupos '{selectedVariables[i]}'.");
+                                    // The message names the difference column, e.g. 'A - B'.
+                                    normality.Text.Add($"Não foi possível executar o Teste de Shapiro-Wilk. Houve um erro interno ao processar a diferença entre os grupos '{fdataTable.Columns[i].ColumnName}'.");
                                 }
                             }
                             else
@@ -415,7 +413,7 @@ namespace Oraculo.Telas
                                 }
                                 else
                                 {
-                                    normality.Text.Add($"Não foi possível executar o Teste de Kolmogorov-Smirnov. Houve um erro interno ao processar a diferença entre os grupos '{selectedVariables[i]}'.");
+                                    normality.Text.Add($"Não foi possível executar o Teste de Kolmogorov-Smirnov. Houve um erro interno ao processar a diferença entre os grupos '{fdataTable.Columns[i].ColumnName}'.");
                                 }
                             }
 

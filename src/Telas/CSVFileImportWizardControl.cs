@@ -374,10 +374,14 @@ namespace Oraculo.Telas
         /// </summary>
         private void SelectFileTextBox_DragDrop(object sender, DragEventArgs e)
         {
-            // Dropping sets only the effect; the path itself was already captured in DragEnter.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
+            // The path is taken only when the file is dropped; with several files only the first
+            // is kept.
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+
+            if (files != null && files.Length > 0)
             {
-                e.Effect = DragDropEffects.All;
+                SelectFileTextBox.Text = files[0];
+                FilePath = files[0];
             }
         }
 
@@ -386,14 +390,10 @@ namespace Oraculo.Telas
         /// </summary>
         private void SelectFileTextBox_DragEnter(object sender, DragEventArgs e)
         {
-            // The path is taken as soon as a drag enters, before the drop; with several files only
-            // the first is kept.
-            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
-
-            if (files != null && files.Length > 0)
+            // Entering sets only the effect; a drag that leaves without a drop changes nothing.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
             {
-                SelectFileTextBox.Text = files[0];
-                FilePath = files[0];
+                e.Effect = DragDropEffects.All;
             }
         }
 

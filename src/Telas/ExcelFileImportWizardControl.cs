@@ -265,21 +265,21 @@ namespace Oraculo.Telas
 
         private void SelectFileTextBox_DragDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
-            {
-                e.Effect = DragDropEffects.All;
-            }
-        }
-
-        private void SelectFileTextBox_DragEnter(object sender, DragEventArgs e)
-        {
-            // The path is taken here, on DragEnter, from the first dropped file. Any further files
+            // The path is taken here, on the drop, from the first dropped file. Any further files
             // in the drop are ignored.
             string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
             if (array != null && array.Length > 0)
             {
                 SelectFileTextBox.Text = array[0];
                 FilePath = array[0];
+            }
+        }
+
+        private void SelectFileTextBox_DragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
+            {
+                e.Effect = DragDropEffects.All;
             }
         }
 

@@ -72,6 +72,22 @@ namespace Oraculo.Tests
         }
 
         [Test]
+        public void CsvWizardImportsAColumnOfMixedTypesAsText()
+        {
+            string path = Path.Combine(folder, "mistos.csv");
+            File.WriteAllText(path, "Data,Ativo,Nota\n01/15/2020,True,7\n3,1,8.5\n");
+            var wizard = new CSVFileImportWizardControl { FilePath = path };
+            DataTable imported = null;
+            wizard.AfterImportData += data => imported = data;
+
+            Next(wizard, DialogResult.Yes);
+            Next(wizard, DialogResult.Yes);
+
+            Assert.That(imported.Columns.Cast<DataColumn>().Select(c => c.DataType.Name), Is.EqualTo(new[] { "String", "String", "Double" }));
+            Assert.That(imported.Rows[0].ItemArray, Is.EqualTo(new object[] { "01/15/2020", "True", 7.0 }));
+        }
+
+        [Test]
         public void CsvWizardRefusesOtherFileTypesAndEmptyFiles()
         {
             var wizard = new CSVFileImportWizardControl { FilePath = Data("sample.xlsx") };
@@ -112,6 +128,25 @@ namespace Oraculo.Tests
             // The third header cell is blank, so the column is named from the wizard's prefix.
             Assert.That(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName), Is.EqualTo(new[] { "Prova", "Nota", "Coluna3" }));
             Assert.That(table.Rows[0].ItemArray, Is.EqualTo(new object[] { "P1", 7.5, "extra" }));
+        }
+
+        [Test]
+        public void ExcelWizardReportsAFileChangedOrRemovedAfterTheSheetStep()
+        {
+            string path = Path.Combine(folder, "notas.xlsx");
+            File.Copy(Data("sample.xlsx"), path);
+            var wizard = new ExcelFileImportWizardControl { FilePath = path };
+            Next(wizard);
+            Dialogs.Find<ListBox>(wizard, "SelectSheetListBox").SelectedItem = "Notas";
+
+            // Overwritten with text, saved without the chosen sheet, then deleted.
+            File.WriteAllText(path, "Prova,Nota\nP1,7.5\n");
+            StringAssert.StartsWith("Erro ao importar pasta de trabalho do Excel", Next(wizard, DialogResult.Yes, DialogResult.OK)[1]);
+            File.Copy(Data("empty.xlsx"), path, true);
+            StringAssert.StartsWith("Erro ao importar pasta de trabalho do Excel", Next(wizard, DialogResult.Yes, DialogResult.OK)[1]);
+            File.Delete(path);
+            StringAssert.StartsWith("Erro ao importar pasta de trabalho do Excel", Next(wizard, DialogResult.Yes, DialogResult.OK)[1]);
+            Assert.That(wizard.Step, Is.EqualTo(2));
         }
 
         [Test]

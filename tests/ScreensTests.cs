@@ -158,6 +158,11 @@ namespace Oraculo.Tests
             StringAssert.Contains("'b'", dialogs.Single());
             Assert.AreEqual(new[] { "a", "c" }, view.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.AreEqual(2, view.Data.Rows.Count);
+
+            // The removed column was the selected one, so Delete now has no column to remove.
+            var grid = Dialogs.Find<DataGridView>(view, "DataGrid");
+            Assert.IsEmpty(Dialogs.Run(() => Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Yes));
+            Assert.AreEqual(new[] { "a", "c" }, view.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         }
 
         [Test]
@@ -193,6 +198,17 @@ namespace Oraculo.Tests
             Assert.AreEqual("peso", grid.Columns[1].HeaderText);
             Assert.IsFalse(header.Visible);
             Assert.IsTrue(grid.Enabled);
+
+            // A name another column already has keeps the current one.
+            Raise(grid, "OnColumnHeaderMouseDoubleClick",
+                new DataGridViewCellMouseEventArgs(2, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            header.Text = "peso";
+            Raise(header, "OnKeyPress", new KeyPressEventArgs((char)Keys.Enter));
+
+            Assert.AreEqual(new[] { "a", "peso", "c" }, view.Data.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.AreEqual("c", grid.Columns[2].HeaderText);
+            Assert.IsFalse(header.Visible);
+            Assert.IsTrue(grid.Enabled);
         }
 
         [Test]
@@ -209,6 +225,28 @@ namespace Oraculo.Tests
             Assert.IsTrue(form.HasModified);
             Assert.AreEqual(new[] { "a", "c" }, form.GetSelectedColumns());
             form.Dispose();
+        }
+
+        [Test]
+        public void RemoveColumnsForm_OpensForATableWithNoColumns()
+        {
+            var form = new RemoveColumnsForm();
+
+            var dialogs = Dialogs.Run(() => form.ShowInsertMode(new DataTable()));
+
+            Assert.AreEqual(new[] { "Remover coluna" }, dialogs);
+            Assert.IsEmpty(form.GetSelectedColumns());
+            form.Dispose();
+        }
+
+        [Test]
+        public void SideNavigationMenu_SelectsAnItemWithNoHandlerSubscribed()
+        {
+            var menu = Show(new Global.SideNavigationMenu());
+
+            menu.SelectMenuItemByName("Data");
+
+            Assert.AreEqual("Data", menu.SelectedItem.Name);
         }
 
         [Test]

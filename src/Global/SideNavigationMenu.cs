@@ -183,14 +183,14 @@ namespace Oraculo.Global
 
             item.BackColor = SelectedItemBackColor;
 
-            if (SelectedItem != null)
+            if (SelectedItem != null && SelectedItem != item)
             {
                 SelectedItem.BackColor = UnselectedItemBackColor;
             }
 
             SelectedItem = item;
 
-            SelectedItemChanged();
+            SelectedItemChanged?.Invoke();
         }
 
         private void MenuMouseClick(object sender, EventArgs e)

@@ -397,10 +397,8 @@ namespace Oraculo.Telas
                                 }
                                 else
                                 {
-                                    // The message indexes selectedVariables with the pair index.
-                                    // With one pair this names the first selected variable, not
-                                    // the difference column.
-                                    normality.Text.Add($"Não foi possível executar o Teste de Shapiro-Wilk. Houve um erro interno ao processar a diferença entre os grupos '{selectedVariables[i]}'.");
+                                    // The message names the difference column, e.g. 'A - B'.
+                                    normality.Text.Add($"Não foi possível executar o Teste de Shapiro-Wilk. Houve um erro interno ao processar a diferença entre os grupos '{fdataTable.Columns[i].ColumnName}'.");
                                 }
                             }
                             else
@@ -415,7 +413,7 @@ namespace Oraculo.Telas
                                 }
                                 else
                                 {
-                                    normality.Text.Add($"Não foi possível executar o Teste de Kolmogorov-Smirnov. Houve um erro interno ao processar a diferença entre os grupos '{selectedVariables[i]}'.");
+                                    normality.Text.Add($"Não foi possível executar o Teste de Kolmogorov-Smirnov. Houve um erro interno ao processar a diferença entre os grupos '{fdataTable.Columns[i].ColumnName}'.");
                                 }
                             }
 
@@ -1005,9 +1003,8 @@ namespace Oraculo.Telas
             foreach (DataRow record in records.Rows)
             {
                 var columnName = record[str2].ToString();
-                // A group value that matches an existing column name of the source gets no column.
-                // The assignment at line 929 would then fail for that value.
-                if (!records.Columns.Contains(columnName))
+                // A group value whose column was already added gets no second column.
+                if (!dtResult.Columns.Contains(columnName))
                 {
                     var type = records.Columns[str1].DataType;
                     dtResult.Columns.Add(columnName, type);
@@ -1099,8 +1096,8 @@ namespace Oraculo.Telas
         private void ComboBoxTransformar2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!RadioButtonDadosTransformados.Checked) return;
-            // Regrouping needs both choices. The handler returns only when both are unset.
-            if (ComboBoxTransformar1.SelectedIndex == -1 && ComboBoxTransformar2.SelectedIndex == -1) return;
+            // Regrouping needs both choices. The handler returns when either is unset.
+            if (ComboBoxTransformar1.SelectedIndex == -1 || ComboBoxTransformar2.SelectedIndex == -1) return;
             TransformData();
         }
 

@@ -236,6 +236,11 @@ namespace Oraculo.Telas
                 }
             }
 
+            // A cell of another type than the column so far widens the column to string; only an
+            // int beside a Double stays numeric (Double).
+            if (lasttype != null && fintype != lasttype && !(lasttype == typeof(int) && fintype == typeof(Double)))
+                fintype = typeof(string);
+
             return fintype;
         }
 
@@ -256,7 +261,7 @@ namespace Oraculo.Telas
 
                         return false;
                     }
-                    else if (Path.GetExtension(FilePath) != ".csv" && Path.GetExtension(FilePath) != ".txt")
+                    else if (Path.GetExtension(FilePath).ToLowerInvariant() != ".csv" && Path.GetExtension(FilePath).ToLowerInvariant() != ".txt")
                     {
                         MessageBox.Show("Você não informou um arquivo texto (*.csv; *.txt). Informe um novo arquivo e tente novamente.", "Erro ao importar arquivo texto", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -342,7 +347,7 @@ namespace Oraculo.Telas
         /// </summary>
         private void SelectFileButton_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
+            using OpenFileDialog ofd = new OpenFileDialog();
 
             // A previously chosen file reopens the dialog at that file; otherwise it starts in the
             // user's documents folder.
@@ -369,10 +374,14 @@ namespace Oraculo.Telas
         /// </summary>
         private void SelectFileTextBox_DragDrop(object sender, DragEventArgs e)
         {
-            // Dropping sets only the effect; the path itself was already captured in DragEnter.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
+            // The path is taken only when the file is dropped; with several files only the first
+            // is kept.
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+
+            if (files != null && files.Length > 0)
             {
-                e.Effect = DragDropEffects.All;
+                SelectFileTextBox.Text = files[0];
+                FilePath = files[0];
             }
         }
 
@@ -381,14 +390,10 @@ namespace Oraculo.Telas
         /// </summary>
         private void SelectFileTextBox_DragEnter(object sender, DragEventArgs e)
         {
-            // The path is taken as soon as a drag enters, before the drop; with several files only
-            // the first is kept.
-            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
-
-            if (files != null && files.Length > 0)
+            // Entering sets only the effect; a drag that leaves without a drop changes nothing.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
             {
-                SelectFileTextBox.Text = files[0];
-                FilePath = files[0];
+                e.Effect = DragDropEffects.All;
             }
         }
 

@@ -36,8 +36,8 @@ namespace Oraculo.Telas
         {
             List<string> sheetList = new List<string>();
 
-            // Format and I/O errors are shown to the user here and swallowed, so the caller gets
-            // an empty list instead of an exception. Step 1 treats an empty list as a reason to
+            // Format, access and I/O errors are shown to the user here and swallowed, so the caller
+            // gets an empty list instead of an exception. Step 1 treats an empty list as a reason to
             // stay on the step.
             try
             {
@@ -55,8 +55,9 @@ namespace Oraculo.Telas
                     }
                 }
             }
-            catch (HeaderException)
+            catch (Exception e) when (e is HeaderException || e is UnauthorizedAccessException || e is FileNotFoundException || e is DirectoryNotFoundException)
             {
+                // A folder, or a path that cannot be read or does not exist, is no workbook either.
                 MessageBox.Show(
                         "Você não informou um arquivo do Excel (*.xls; *.xlsx). Informe um novo arquivo e tente novamente.",
                         "Erro ao importar planilha do Excel",
@@ -66,7 +67,7 @@ namespace Oraculo.Telas
             }
             catch (IOException)
             {
-                // An IOException here is reported as the file being open elsewhere, since a
+                // Any other IOException here is reported as the file being open elsewhere, since a
                 // workbook locked by another program commonly fails to open even for reading.
                 MessageBox.Show(
                         @"O arquivo do Excel (*.xls; *.xlsx) está aberto. Feche o arquivo primeiro e tente novamente.",
@@ -125,8 +126,16 @@ namespace Oraculo.Telas
 
         private bool ImportData()
         {
-            Data = GetDataTableFromExcel(FilePath, SelectedSheet, ShowColumnTitles);
-            return Data.Rows.Count > 0;
+            // A file locked, changed or removed since step 1 counts as a failed import.
+            try
+            {
+                Data = GetDataTableFromExcel(FilePath, SelectedSheet, ShowColumnTitles);
+            }
+            catch (Exception e) when (e is IOException || e is ExcelReaderException || e is UnauthorizedAccessException)
+            {
+                return false;
+            }
+            return Data != null && Data.Rows.Count > 0;
         }
 
         public override bool ValidateStep()
@@ -171,7 +180,7 @@ namespace Oraculo.Telas
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                     // The importing panel is shown before the synchronous load. ShowStep hides it
                     // again on every step change.
-                    SelectFilePanel.Visible = false;
+                    SelectSheetPanel.Visible = false;
                     ImportingPanel.Visible = true;
                     if (!ImportData())
                     {
@@ -229,7 +238,7 @@ namespace Oraculo.Telas
 
         private void SelectFileButton_Click(object sender, EventArgs e)
         {
-            var ofd = new OpenFileDialog();
+            using var ofd = new OpenFileDialog();
 
             // Reopening the dialog starts from the file already chosen. Otherwise it starts in the
             // user's documents folder.
@@ -256,21 +265,21 @@ namespace Oraculo.Telas
 
         private void SelectFileTextBox_DragDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
-            {
-                e.Effect = DragDropEffects.All;
-            }
-        }
-
-        private void SelectFileTextBox_DragEnter(object sender, DragEventArgs e)
-        {
-            // The path is taken here, on DragEnter, from the first dropped file. Any further files
+            // The path is taken here, on the drop, from the first dropped file. Any further files
             // in the drop are ignored.
             string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
             if (array != null && array.Length > 0)
             {
                 SelectFileTextBox.Text = array[0];
                 FilePath = array[0];
+            }
+        }
+
+        private void SelectFileTextBox_DragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
+            {
+                e.Effect = DragDropEffects.All;
             }
         }
 

@@ -69,20 +69,13 @@ namespace Oraculo.Tests
             Assert.That(imported.Columns.Cast<DataColumn>().Select(c => c.ColumnName + ":" + c.DataType.Name),
                 Is.EqualTo(new[] { "Nome:String", "Idade:Int32", "Altura:Double" }));
             Assert.That(imported.Rows[1].ItemArray, Is.EqualTo(new object[] { "Bruno", 25, 1.80 }));
-        }
 
-        [Test]
-        public void CsvWizardImportsAColumnOfMixedTypesAsText()
-        {
-            string path = Path.Combine(folder, "mistos.csv");
+            // A column mixing types (a date or bool beside a number) widens to text.
             File.WriteAllText(path, "Data,Ativo,Nota\n01/15/2020,True,7\n3,1,8.5\n");
-            var wizard = new CSVFileImportWizardControl { FilePath = path };
-            DataTable imported = null;
+            wizard = new CSVFileImportWizardControl { FilePath = path };
             wizard.AfterImportData += data => imported = data;
-
             Next(wizard, DialogResult.Yes);
             Next(wizard, DialogResult.Yes);
-
             Assert.That(imported.Columns.Cast<DataColumn>().Select(c => c.DataType.Name), Is.EqualTo(new[] { "String", "String", "Double" }));
             Assert.That(imported.Rows[0].ItemArray, Is.EqualTo(new object[] { "01/15/2020", "True", 7.0 }));
         }

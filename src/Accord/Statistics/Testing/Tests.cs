@@ -100,12 +100,10 @@ namespace Accord.Statistics.Testing
             int N = 0;
             // Média das amostras
             double[] X = new double[nAmostras];
-            double Xt5 = 0;
             for (int i = 0; i < nAmostras; i++)
             {
                 N = N + samples[i].Length;
                 X[i] = Measures.Mean(samples[i]);
-                Xt5 = Xt5 + samples[i].Sum();
             }
             // Graus de liberdade dentro das amostras
             double I = N - nAmostras;
@@ -588,7 +586,7 @@ namespace Accord.Statistics.Testing
                 variancia[i] = Measures.Variance(samples[i]);
             }
             // Monta a C tranformada
-            double[][] CkxAk = new double[Oraculo.Global.Combinatorics.Combinations(2, k).Count()][];
+            double[][] CkxAk = new double[Combinatorics.Combinations(2, k).Count()][];
             int count = 0;
             foreach (var c in Combinatorics.Combinations(2, k))
             {
@@ -654,13 +652,13 @@ namespace Accord.Statistics.Testing
             double p1 = 6 * (k - 1) * (n - 1.0);
 
             // Statistic Hipotese 1 ( Qui-Quadrado )
-            double chiquadtrado = (M / p1 - 1) * (n - 1) * Math.Log(W);
+            double chiquadrado = (M / p1 - 1) * (n - 1) * Math.Log(W);
             // df hipotese 1
             int dfhip1 = k * (k - 1) / 2 - 1;
 
-            ChiSquareTest qui = new ChiSquareTest(chiquadtrado, dfhip1);
+            ChiSquareTest qui = new ChiSquareTest(chiquadrado, dfhip1);
 
-            this.Stat = chiquadtrado;
+            this.Stat = chiquadrado;
             this.PValue = qui.PValue;
         }
     }
@@ -812,14 +810,14 @@ namespace Accord.Statistics.Testing
             // The header and table are appended to the string; the first += works because
             // concatenating null gives an empty string.
             this.ANOVAResultsTable += "<h3>Tabela 4 - ANOVA (Medidas repetidas)</h3>";
-            this.ANOVAResultsTable += string.Format("<table>");
+            this.ANOVAResultsTable += "<table>";
             this.ANOVAResultsTable += "<tr><th>Fonte da variação</th><th>Graus de liberdade</th><th>Soma dos quadrados</th><th>Quadrados médios</th><th>F Calculado</th><th>p-valor</th><th>F-Crítico (Tabelado)</th></tr>";
 
             this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td>{4:0.000}</td><td>{5:0.000}</td><td>{6:0.000}</td>", "Grupos (Colunas)", gl_dentro_grupos, SQTrat, MQDentroGrupos, this.FTest.Statistic, this.FTest.PValue, this.FTest.CriticalValue);
             this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td>{4:0.000}</td><td>{5:0.000}</td><td>{6:0.000}</td>", "Observações (Linhas)", gl_entre_grupos, SQBloco, MQEntreGrupos, linhasFTest.Statistic, linhasFTest.PValue, linhasFTest.CriticalValue);
             this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td>{3:0.000}</td><td></td><td></td><td></td>", "Resíduo", gl_residuo, SQResiduo, MQResiduo);
             this.ANOVAResultsTable += string.Format("<tr><td>{0}</td><td>{1}</td><td>{2:0.000}</td><td></td><td></td><td></td><td></td>", "Total", gl_total, SQTotal);
-            this.ANOVAResultsTable += string.Format("</table>");
+            this.ANOVAResultsTable += "</table>";
 
 
         }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Accord.Math;
 using Accord.Statistics.Testing;
-using Appraisal = Accord.Statistics.Distributions.Univariate;
 using Accord.Statistics.Distributions.Univariate;
 using Oraculo.Global;
 
@@ -37,7 +36,7 @@ namespace Oraculo.Tests
                 }
 
                 //Testa se existem pelo menos cinco linhas com valores numéricos
-                if ((int)data.CountNumericValuesAt(varname) < 5)
+                if (data.CountNumericValuesAt(varname) < 5)
                 {
                     MessageBox.Show($"A variável '{varname}' tem menos de cinco observações (linhas). " +
                         $"Informe pelo menos cinco observações/linhas e tente novamente.",
@@ -429,7 +428,7 @@ namespace Oraculo.Tests
                 }
 
                 //Testa se existem pelo menos três linhas com valores numéricos
-                if ((int)data.CountNumericValuesAt(varname) < 3)
+                if (data.CountNumericValuesAt(varname) < 3)
                 {
                     MessageBox.Show($"A variável '{varname}' tem menos de três observações (linhas). " +
                         $"Informe pelo menos três observações/linhas e tente novamente.",
@@ -448,7 +447,7 @@ namespace Oraculo.Tests
             PValue = test.PValue;
             Stat = Math.Abs(test.Stat);
             // Sphericity is assumed only when p > 0.05. Exactly 0.05 is reported as not spherical.
-            AreSpherical = PValue > 0.05 ? true : false;
+            AreSpherical = PValue > 0.05;
 
             string output = $"O Teste de Mauchly para os '{samples.Length}' grupos retornou um p-valor de {PValue.ToString("0.000")}. Portanto, ";
             if (PValue > 0.05)

@@ -14,7 +14,7 @@ namespace Oraculo.Tests {
 
             // The test needs at least three selected variables before any column is inspected.
             if (varsel.Count < 3) {
-                MessageBox.Show(string.Format("É necessário informar pelo menos três variáveis. Selecione pelo menos três variáveis numéricas e tente novamente.", new string[] { }), "Erro ao realizar o Teste de Friedman", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("É necessário informar pelo menos três variáveis. Selecione pelo menos três variáveis numéricas e tente novamente.", "Erro ao realizar o Teste de Friedman", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -26,7 +26,7 @@ namespace Oraculo.Tests {
 
                 // Each column must also hold at least three numeric values.
                 if (data.CountNumericValuesAt(col) < 3) {
-                    MessageBox.Show(string.Format($"A variável '{col}' tem menos de três observações (linhas). Informe pelo menos três observações/linhas e tente novamente.", new string[] { }), "Erro ao realizar o Teste de Friedman", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show($"A variável '{col}' tem menos de três observações (linhas). Informe pelo menos três observações/linhas e tente novamente.", "Erro ao realizar o Teste de Friedman", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
             }

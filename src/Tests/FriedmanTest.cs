@@ -31,17 +31,17 @@ namespace Oraculo.Tests {
                 }
             }
 
-            var rows = data.GetEmptyRowsList(varsel);
-            var results = data.ToBidimensionalDoubleArray(varsel, rows);
+            var emptyRows = data.GetEmptyRowsList(varsel);
+            var samples = data.ToBidimensionalDoubleArray(varsel, emptyRows);
 
-            var test = new Friedman(results, varsel);
+            var test = new Friedman(samples, varsel);
 
             PValue = test.PValue;
             // Stat is stored as an absolute value, so its sign from the test is dropped.
             Stat = Math.Abs(test.Stat);
             CriticalValue = test.CriticalValue;
 
-            string message = $"O Teste de Friedman para os '{results.Length}' grupos retornou um p-valor de {PValue.ToString("0.000")}. Portanto, ";
+            string message = $"O Teste de Friedman para os '{samples.Length}' grupos retornou um p-valor de {PValue.ToString("0.000")}. Portanto, ";
 
             // The cut-off is 0.05, and a p-value of exactly 0.05 is reported as significant.
             if (PValue > 0.05) {

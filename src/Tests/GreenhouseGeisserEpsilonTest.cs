@@ -18,11 +18,11 @@ namespace Oraculo.Tests {
                 }
             }
 
-            var rows = data.GetEmptyRowsList(varsel);
-            var value = new GreenhouseGeisserEpsilon(data.ToBidimensionalDoubleArray(varsel, rows), varsel);
+            var emptyRows = data.GetEmptyRowsList(varsel);
+            var epsilon = new GreenhouseGeisserEpsilon(data.ToBidimensionalDoubleArray(varsel, emptyRows), varsel);
 
             // This epsilon is passed into the ANOVA run below as its correction factor.
-            GGE = value.Stat;
+            GGE = epsilon.Stat;
 
             // Any other test value still returns true, with only GGE set and the results left
             // untouched.

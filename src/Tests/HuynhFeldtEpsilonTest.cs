@@ -21,16 +21,16 @@ namespace Oraculo.Tests {
                 }
             }
 
-            var rows = data.GetEmptyRowsList(varsel);
-            var datas = data.ToBidimensionalDoubleArray(varsel, rows);
+            var emptyRows = data.GetEmptyRowsList(varsel);
+            var samples = data.ToBidimensionalDoubleArray(varsel, emptyRows);
 
-            int nrows = datas.Length;
-            // One array per selected column, so ncols is the number of complete rows. The
+            int k = samples.Length;
+            // One array per selected column, so n is the number of complete rows. The
             // repeated-measures ANOVA below refuses a table with none.
-            int ncols = datas[0].Length;
+            int n = samples[0].Length;
 
             // The Huynh–Feldt epsilon, not gge, is the correction passed to the ANOVA below.
-            var hf = new HuynhFeldtEpsilon(nrows, ncols, gge);
+            var hf = new HuynhFeldtEpsilon(k, n, gge);
 
             // Any other test value returns true with the results unset.
             if (test == ANOVATests.OneWay) {

@@ -78,7 +78,7 @@ namespace Oraculo.Telas
             TotalSteps = 5;
             DataArrange = 0;
 
-            var sb = new System.Text.StringBuilder();
+            var sb = new StringBuilder();
             sb.AppendLine("Além de observar a normalidade os testes estatísticos devem observar se os ");
             sb.AppendLine("dados são pareados ou não; pode-se dizer que os dados são pareados quando ");
             sb.AppendLine("se quer comparar os dados extraídos de um mesmo grupo em momentos distintos, ");
@@ -279,12 +279,12 @@ namespace Oraculo.Telas
                     bool[] fisNormal = new bool[numberOfSelectedVariables];   // se é manter a normalidade ou se não, teste por teste
                     var isPaired = PairedRadioButton.Checked;
                     bool isTwoGroups = (numberOfSelectedVariables == 2);
-                    int n__oOfSamples;
+                    int numberOfSamples;
                     var selectedVariables = new List<string>();
                     DescriptiveTable descriptiveTable;
 
 
-                    n__oOfSamples = Data.Rows.Count;
+                    numberOfSamples = Data.Rows.Count;
 
 
                     foreach (string item in VariablesListboxesControl.SelectedListBox.Items)
@@ -306,7 +306,7 @@ namespace Oraculo.Telas
                     normality.Text.Add("Quando os dados são independentes se testa o grupo individualmente, quando os dados são pareados se faz o teste das diferenças entre os grupos.");
                     normality.Text.Add("A distribuição dos dados será considerada normal se o p-valor for igual ou superior a 0,05.");
 
-                    double[] act = new double[selectedVariables.Count];
+                    double[] pValues = new double[selectedVariables.Count];
                     string[] name = new string[selectedVariables.Count];
 
 
@@ -328,12 +328,12 @@ namespace Oraculo.Telas
                         var combinations = Combinatorics.Combinations(2, localSelectedVariables.Count);
 
                         // The result arrays are resized to the number of pairs. With two selected
-                        // numeric columns this is one pair, so act, name and fisNormal hold a
+                        // numeric columns this is one pair, so pValues, name and fisNormal hold a
                         // single entry. With fewer than two numeric columns there are no pairs,
                         // the arrays become empty, and isNormal stays true.
-                        Array.Resize(ref act, combinations.Count<int[]>());
-                        Array.Resize(ref name, combinations.Count<int[]>());
-                        Array.Resize(ref fisNormal, combinations.Count<int[]>());
+                        Array.Resize(ref pValues, combinations.Count());
+                        Array.Resize(ref name, combinations.Count());
+                        Array.Resize(ref fisNormal, combinations.Count());
 
                         // Iterate through each of the combinations
                         foreach (var combination in combinations)
@@ -380,19 +380,19 @@ namespace Oraculo.Telas
                         // Wilcoxon test.
                         for (int i = 0; i < fdataTable.Columns.Count; i++)  // cada combinação, para evitar que em um falso positivo ele rode o Welch e não o correto (teste t pareado ou teste de wilcoxon)
                         {
-                            // n__oOfSamples is reused for each column, and only its latest value
+                            // numberOfSamples is reused for each column, and only its latest value
                             // picks Shapiro-Wilk (n <= 50) or Kolmogorov-Smirnov (n > 50). A
                             // column with exactly 50 values still uses Shapiro-Wilk.
-                            n__oOfSamples = fdataTable.CountNumericValuesAt(i);
+                            numberOfSamples = fdataTable.CountNumericValuesAt(i);
 
-                            if (n__oOfSamples <= 50)
+                            if (numberOfSamples <= 50)
                             {
                                 var shapiroTest = new ShapiroTest();
                                 if (shapiroTest.Run(fdataTable, fdataTable.Columns[i].ColumnName))
                                 {
                                     normality.Text.AddRange(shapiroTest.Result);
                                     fisNormal[i] = shapiroTest.IsNormal;
-                                    act[i] = shapiroTest.PValue;
+                                    pValues[i] = shapiroTest.PValue;
                                     name[i] = "Shapiro-Wilk";
                                 }
                                 else
@@ -408,7 +408,7 @@ namespace Oraculo.Telas
                                 {
                                     normality.Text.AddRange(kolmogorovSmirnovTest.Result);
                                     fisNormal[i] = kolmogorovSmirnovTest.IsNormal;
-                                    act[i] = kolmogorovSmirnovTest.PValue;
+                                    pValues[i] = kolmogorovSmirnovTest.PValue;
                                     name[i] = "Kolmogorov-Smirnov";
                                 }
                                 else
@@ -417,11 +417,11 @@ namespace Oraculo.Telas
                                 }
                             }
 
-                            // If the normality test failed, name[i] is null, act[i] is 0, and
+                            // If the normality test failed, name[i] is null, pValues[i] is 0, and
                             // fisNormal[i] is false, so the row is still added. isNormal then
                             // drops to false, which sends the analysis down the non-parametric
                             // path.
-                            normalityTable.AddRow(fdataTable.Columns[i].ColumnName, fdataTable.CountNumericValuesAt(i), name[i], act[i], fisNormal[i]);
+                            normalityTable.AddRow(fdataTable.Columns[i].ColumnName, fdataTable.CountNumericValuesAt(i), name[i], pValues[i], fisNormal[i]);
 
                             // A single non-normal column or difference is enough to switch the
                             // whole analysis to the non-parametric tests.
@@ -435,16 +435,16 @@ namespace Oraculo.Telas
                         {
                             // Sample size is counted per column, so columns of different lengths
                             // may use different normality tests in the same run.
-                            n__oOfSamples = Data.CountNumericValuesAt(selectedVariables[i]);
+                            numberOfSamples = Data.CountNumericValuesAt(selectedVariables[i]);
 
-                            if (n__oOfSamples <= 50)
+                            if (numberOfSamples <= 50)
                             {
                                 var shapiroTest = new ShapiroTest();
                                 if (shapiroTest.Run(Data, selectedVariables[i]))
                                 {
                                     normality.Text.AddRange(shapiroTest.Result);
                                     fisNormal[i] = shapiroTest.IsNormal;
-                                    act[i] = shapiroTest.PValue;
+                                    pValues[i] = shapiroTest.PValue;
                                     name[i] = "Shapiro-Wilk";
                                 }
                                 else
@@ -459,7 +459,7 @@ namespace Oraculo.Telas
                                 {
                                     normality.Text.AddRange(kolmogorovSmirnovTest.Result);
                                     fisNormal[i] = kolmogorovSmirnovTest.IsNormal;
-                                    act[i] = kolmogorovSmirnovTest.PValue;
+                                    pValues[i] = kolmogorovSmirnovTest.PValue;
                                     name[i] = "Kolmogorov-Smirnov";
                                 }
                                 else
@@ -468,7 +468,7 @@ namespace Oraculo.Telas
                                 }
                             }
 
-                            normalityTable.AddRow(selectedVariables[i], Data.CountNumericValuesAt(selectedVariables[i]), name[i], act[i], fisNormal[i]);
+                            normalityTable.AddRow(selectedVariables[i], Data.CountNumericValuesAt(selectedVariables[i]), name[i], pValues[i], fisNormal[i]);
 
                             if (!fisNormal[i]) isNormal = false;
 
@@ -565,9 +565,7 @@ namespace Oraculo.Telas
                                                         else
                                                         {
                                                             // The Huynh-Feldt row borrows the ANOVA critical
-                                                            // value before its Result text is read. Moving this
-                                                            // assignment below line 500 would change what the
-                                                            // report shows.
+                                                            // value, so this assignment must come before AddRow.
                                                             huynhFeldtEpsilonTest.CriticalValue = repeatedMeasureAnovaTest.CriticalValue;
                                                             hypothesisTest.Text.AddRange(huynhFeldtEpsilonTest.Result);
                                                             hypothesisTestTable.AddRow("ANOVA para medidas repetidas ajustado nos graus de liberdade (HFE)", huynhFeldtEpsilonTest.PValue, huynhFeldtEpsilonTest.Stat, huynhFeldtEpsilonTest.CriticalValue);
@@ -981,8 +979,8 @@ namespace Oraculo.Telas
 
 
         /// <summary>
-        /// Turns a long table into one column per distinct value of the str2 column, filled with
-        /// the str1 values. For example, rows (10, A), (12, B) and (11, A) become column A holding
+        /// Turns a long table into one column per distinct value of the group column, filled with
+        /// the value column's values. For example, rows (10, A), (12, B) and (11, A) become column A holding
         /// 10 and 11, and column B holding 12.
         /// </summary>
         private void TransformData()
@@ -991,22 +989,22 @@ namespace Oraculo.Telas
             // Always regroup from the original table, so repeated choices do not compound.
             if (DataBackup != null) Data = DataBackup.Copy();
 
-            var str1 = ComboBoxTransformar1.SelectedItem.ToString();    // campo que será transformado
-            var str2 = ComboBoxTransformar2.SelectedItem.ToString();    // campo pelo qual será feita a transformação
+            var valueColumn = ComboBoxTransformar1.SelectedItem.ToString();    // campo que será transformado
+            var groupColumn = ComboBoxTransformar2.SelectedItem.ToString();    // campo pelo qual será feita a transformação
 
             var dtResult = new DataTable();
 
-            // records keeps one row per distinct str2 value, and is used only to list the new
+            // records keeps one row per distinct group value, and is used only to list the new
             // column names.
-            var records = Data.AsEnumerable().GroupBy(r => new { Id = r[str2] }).Select(g => g.OrderBy(r => r[str2]).First()).CopyToDataTable();
+            var records = Data.AsEnumerable().GroupBy(r => new { Id = r[groupColumn] }).Select(g => g.OrderBy(r => r[groupColumn]).First()).CopyToDataTable();
 
             foreach (DataRow record in records.Rows)
             {
-                var columnName = record[str2].ToString();
+                var columnName = record[groupColumn].ToString();
                 // A group value whose column was already added gets no second column.
                 if (!dtResult.Columns.Contains(columnName))
                 {
-                    var type = records.Columns[str1].DataType;
+                    var type = records.Columns[valueColumn].DataType;
                     dtResult.Columns.Add(columnName, type);
                 }
             }
@@ -1022,7 +1020,7 @@ namespace Oraculo.Telas
                 {
                     foreach (DataRow dest in dtResult.Rows)
                     {
-                        if (dest[row[str2].ToString()].ToString().IsNullOrEquivalent())
+                        if (dest[row[groupColumn].ToString()].ToString().IsNullOrEquivalent())
                         {
                             destRow = dest;
                             break;
@@ -1034,7 +1032,7 @@ namespace Oraculo.Telas
                     destRow = dtResult.NewRow();
                     isNew = true;
                 }
-                destRow[row[str2].ToString()] = row[str1];
+                destRow[row[groupColumn].ToString()] = row[valueColumn];
 
                 if (isNew) dtResult.Rows.Add(destRow);
             }

@@ -55,7 +55,7 @@ namespace Oraculo.Tests
                 new Double[] { 47, 48, 48, 49, 49, 49, 50, 50, 51 },
                 new Double[] { 48, 49, 49, 50, 50, 50, 51, 51, 52 },
                 new Double[] { 46, 47, 47, 48, 48, 48, 49, 49, 50 },
-            }, (Double)2, (Double)24, 1.5);
+            }, 2, 24, 1.5);
 
             Assert.AreEqual(Math.Round(7.298371946, 5), Math.Round(bartletTest.M, 5));
             // C = 1 + (1/(3·2))(3/2 - 1/24).

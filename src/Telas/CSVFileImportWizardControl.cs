@@ -184,53 +184,53 @@ namespace Oraculo.Telas
             if (lasttype == typeof(string))
                 return typeof(string);
 
-            Type fintype = lasttype;
+            Type cellType = lasttype;
             // A DBNull cell becomes an empty string here, which matches none of the patterns below
             // and so turns the column into string.
-            var cellvalue = value.ToString();
+            var cellText = value.ToString();
 
             //converte para data
-            DateTime dt;
+            DateTime date;
             // Dates are tried first, using the current UI culture's short date, long date and
             // short time patterns exactly, so a value like "10" is not taken as a date.
-            if (DateTime.TryParseExact(cellvalue, CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentUICulture, DateTimeStyles.None, out dt))
-                fintype = typeof(DateTime);
-            else if (DateTime.TryParseExact(cellvalue, CultureInfo.CurrentUICulture.DateTimeFormat.LongDatePattern, CultureInfo.CurrentUICulture, DateTimeStyles.None, out dt))
-                fintype = typeof(DateTime);
-            else if (DateTime.TryParseExact(cellvalue, CultureInfo.CurrentUICulture.DateTimeFormat.ShortTimePattern, CultureInfo.CurrentUICulture, DateTimeStyles.None, out dt))
-                fintype = typeof(DateTime);
+            if (DateTime.TryParseExact(cellText, CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentUICulture, DateTimeStyles.None, out date))
+                cellType = typeof(DateTime);
+            else if (DateTime.TryParseExact(cellText, CultureInfo.CurrentUICulture.DateTimeFormat.LongDatePattern, CultureInfo.CurrentUICulture, DateTimeStyles.None, out date))
+                cellType = typeof(DateTime);
+            else if (DateTime.TryParseExact(cellText, CultureInfo.CurrentUICulture.DateTimeFormat.ShortTimePattern, CultureInfo.CurrentUICulture, DateTimeStyles.None, out date))
+                cellType = typeof(DateTime);
             else
             {
                 //converte para inteiro
-                int numint;
-                if (int.TryParse(cellvalue, out numint))
+                int intValue;
+                if (int.TryParse(cellText, out intValue))
                 {
                     // An integer never narrows a column already seen as Double. For cells "1",
                     // "2.5", "3" the type goes int, Double, Double.
-                    if (fintype == null || fintype != null && fintype.Name != "Double")
-                        fintype = typeof(int);
+                    if (cellType == null || cellType != null && cellType.Name != "Double")
+                        cellType = typeof(int);
                 }
                 else
                 {
                     //converte para double
-                    Double numl;
+                    Double doubleValue;
                     // Double.TryParse uses the current culture, so the decimal separator accepted
                     // depends on the machine's regional settings.
-                    if (Double.TryParse(cellvalue, out numl))
+                    if (Double.TryParse(cellText, out doubleValue))
                     {
-                        fintype = typeof(Double);
+                        cellType = typeof(Double);
                     }
                     else
                     {
                         //converte para bool
-                        bool boolval;
+                        bool boolValue;
                         // Only the literal texts "True" or "False", in any letter case, count as
                         // bool.
-                        if (bool.TryParse(cellvalue, out boolval)) fintype = typeof(bool);
+                        if (bool.TryParse(cellText, out boolValue)) cellType = typeof(bool);
                         else
                         {
                             //define para string
-                            fintype = typeof(string);
+                            cellType = typeof(string);
                         }
                     }
                 }
@@ -238,10 +238,10 @@ namespace Oraculo.Telas
 
             // A cell of another type than the column so far widens the column to string; only an
             // int beside a Double stays numeric (Double).
-            if (lasttype != null && fintype != lasttype && !(lasttype == typeof(int) && fintype == typeof(Double)))
-                fintype = typeof(string);
+            if (lasttype != null && cellType != lasttype && !(lasttype == typeof(int) && cellType == typeof(Double)))
+                cellType = typeof(string);
 
-            return fintype;
+            return cellType;
         }
 
         /// <summary>

@@ -112,9 +112,9 @@ namespace Oraculo.Telas
         private void FillSheetsListBox()
         {
             SelectSheetListBox.Items.Clear();
-            foreach (string s in GetSheetList(FilePath))
+            foreach (string sheetName in GetSheetList(FilePath))
             {
-                SelectSheetListBox.Items.Add(s);
+                SelectSheetListBox.Items.Add(sheetName);
             }
             // A workbook with a single sheet has it preselected, so step 2 can go on without a
             // click.
@@ -267,11 +267,11 @@ namespace Oraculo.Telas
         {
             // The path is taken here, on the drop, from the first dropped file. Any further files
             // in the drop are ignored.
-            string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-            if (array != null && array.Length > 0)
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (files != null && files.Length > 0)
             {
-                SelectFileTextBox.Text = array[0];
-                FilePath = array[0];
+                SelectFileTextBox.Text = files[0];
+                FilePath = files[0];
             }
         }
 

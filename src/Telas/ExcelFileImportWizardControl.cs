@@ -23,9 +23,9 @@ namespace Oraculo.Telas
             InitializeComponent();
 
             SelectFilePanel.AllowDrop = true;
-            SelectFilePanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.SelectFileTextBox_DragDrop);
-            SelectFilePanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.SelectFileTextBox_DragEnter);
-            SelectFilePanel.DragOver += new System.Windows.Forms.DragEventHandler(this.SelectFileTextBox_DragOver);
+            SelectFilePanel.DragDrop += new DragEventHandler(this.SelectFileTextBox_DragDrop);
+            SelectFilePanel.DragEnter += new DragEventHandler(this.SelectFileTextBox_DragEnter);
+            SelectFilePanel.DragOver += new DragEventHandler(this.SelectFileTextBox_DragOver);
 
             // The three steps are file choice, sheet choice and preview.
             TotalSteps = 3;

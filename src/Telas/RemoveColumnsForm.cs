@@ -73,11 +73,11 @@ namespace Oraculo.Telas
             this.OKButton.TabIndex = 2;
             // ColumnsLabel
             this.ColumnsLabel.AutoSize = true;
-            this.ColumnsLabel.Location = new System.Drawing.Point(29, 29);
-            this.ColumnsLabel.Margin = new System.Windows.Forms.Padding(20);
+            this.ColumnsLabel.Location = new Point(29, 29);
+            this.ColumnsLabel.Margin = new Padding(20);
 
             this.ColumnsLabel.Name = "ColumnsLabel";
-            this.ColumnsLabel.Size = new System.Drawing.Size(273, 15);
+            this.ColumnsLabel.Size = new Size(273, 15);
             this.ColumnsLabel.TabIndex = 0;
             this.ColumnsLabel.Text = "Selecione a(s) colunas(s) que você deseja remover:";
 
@@ -87,16 +87,16 @@ namespace Oraculo.Telas
             | AnchorStyles.Right;
             this.ColumnsListBox.FormattingEnabled = true;
             this.ColumnsListBox.ItemHeight = 15;
-            this.ColumnsListBox.Location = new System.Drawing.Point(29, 57);
-            this.ColumnsListBox.Margin = new System.Windows.Forms.Padding(20);
+            this.ColumnsListBox.Location = new Point(29, 57);
+            this.ColumnsListBox.Margin = new Padding(20);
             this.ColumnsListBox.Name = "ColumnsListBox";
             this.ColumnsListBox.ScrollAlwaysVisible = true;
             this.ColumnsListBox.SelectionMode = SelectionMode.MultiExtended;
-            this.ColumnsListBox.Size = new System.Drawing.Size(328, 334);
+            this.ColumnsListBox.Size = new Size(328, 334);
             this.ColumnsListBox.TabIndex = 1;
             // RemoveColumnsForm
             this.AutoScaleDimensions = new SizeF(7F, 15F);
-            this.ClientSize = new System.Drawing.Size(386, 466);
+            this.ClientSize = new Size(386, 466);
             this.Controls.Add(this.ColumnsListBox);
             this.Controls.Add(this.ColumnsLabel);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));

@@ -325,8 +325,8 @@ namespace Oraculo.Telas
             textBoxHeader.Top = DataGrid.Top + DataGrid.Margin.Top - 1;
 
             int spaceBeforeColumn = DataGrid.Left;
-            for (int indexAux = 0; indexAux < index; indexAux++)
-                spaceBeforeColumn += DataGrid.Columns[indexAux].Width;
+            for (int previousColumn = 0; previousColumn < index; previousColumn++)
+                spaceBeforeColumn += DataGrid.Columns[previousColumn].Width;
             textBoxHeader.Left = spaceBeforeColumn + DataGrid.RowHeadersWidth;
 
             textBoxHeader.Width = DataGrid.Columns[index].Width + DataGrid.Margin.Left - 2;
@@ -462,9 +462,9 @@ namespace Oraculo.Telas
             {
                 DataGrid.SuspendLayout();
                 DataGrid.ClearSelection();
-                for (int indexRow = 0; indexRow < DataGrid.RowCount; indexRow++)
+                for (int rowIndex = 0; rowIndex < DataGrid.RowCount; rowIndex++)
                 {
-                    DataGrid[index, indexRow].Selected = true;
+                    DataGrid[index, rowIndex].Selected = true;
                 }
                 DataGrid.PerformLayout();
                 SelectedColumn = index;

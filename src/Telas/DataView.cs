@@ -224,7 +224,6 @@ namespace Oraculo.Telas
             {
                 SelectedColumn = -1;
                 DataGrid.ContextMenuStrip = null;
-                DataGrid.ContextMenuStrip = null;
             }
         }
 

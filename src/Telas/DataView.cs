@@ -44,10 +44,7 @@ namespace Oraculo.Telas
                 _SelectedColumn = value;
 
                 // -1 means no column is selected. Removing a column is only enabled when one is.
-                if (value > -1)
-                    RemoveColumnButton.Enabled = true;
-                else
-                    RemoveColumnButton.Enabled = false;
+                RemoveColumnButton.Enabled = value > -1;
             }
         }
 

@@ -14,7 +14,7 @@ namespace Oraculo.Global {
         public static int CountNumericValuesAt(this DataTable dt, int column) {
             int n = 0;
             foreach (DataRow r in dt.Rows) {
-                if (!(r[column]).IsNullOrEquivalent()) { n++; };
+                if (!r[column].IsNullOrEquivalent()) { n++; }
             }
             return n;
         }
@@ -28,7 +28,7 @@ namespace Oraculo.Global {
         public static int CountNumericValuesAt(this DataTable dt, string column) {
             int n = 0;
             foreach (DataRow r in dt.Rows) {
-                if (!(r[column]).IsNullOrEquivalent()) { n++; };
+                if (!r[column].IsNullOrEquivalent()) { n++; }
             }
             return n;
         }
@@ -43,7 +43,7 @@ namespace Oraculo.Global {
             List<int> list = new List<int>();
             foreach (DataRow row in dt.Rows) {
                 foreach (var column in columns) {
-                    if ((row[column]).IsNullOrEquivalent() && !list.Contains(dt.Rows.IndexOf(row))) {
+                    if (row[column].IsNullOrEquivalent() && !list.Contains(dt.Rows.IndexOf(row))) {
                         list.Add(dt.Rows.IndexOf(row));
                     }
                 }
@@ -124,7 +124,7 @@ namespace Oraculo.Global {
             if (dt.Rows.Count != otherdt.Rows.Count || dt.Columns.Count != otherdt.Columns.Count) { return false; } //Row and column comparison
             for (int i = 0; i < dt.Rows.Count; i++) {
                 for (int j = 0; j < dt.Columns.Count; j++) {
-                    if (!(Object.Equals(dt.Rows[i][j], otherdt.Rows[i][j]))) {
+                    if (!Object.Equals(dt.Rows[i][j], otherdt.Rows[i][j])) {
                         return false;
                     }
                 }

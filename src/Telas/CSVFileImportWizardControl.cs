@@ -319,7 +319,7 @@ namespace Oraculo.Telas
             // The importing panel is always hidden when a step is shown; it only appears during
             // the load in ValidateStep.
             SelectFilePanel.Visible = (Step == 1);
-            ImportingPanel.Visible = (false);
+            ImportingPanel.Visible = false;
             DataPanel.Visible = (Step == 2);
 
             base.ShowStep();

@@ -172,7 +172,7 @@ namespace Oraculo.Telas
         {
             // Shift+F10 and the Apps key open the current cell's context menu at the cell's
             // bottom-right corner. The key press is suppressed so it goes no further.
-            if (((e.KeyCode == Keys.F10 && e.Shift) || e.KeyCode == Keys.Apps))
+            if ((e.KeyCode == Keys.F10 && e.Shift) || e.KeyCode == Keys.Apps)
             {
                 e.SuppressKeyPress = true;
                 DataGridViewCell selectedCell = (sender as DataGridView).CurrentCell;

@@ -60,13 +60,13 @@ namespace Oraculo.Global {
         public static double[][] ToBidimensionalDoubleArray(this DataTable dt, List<string> columns) {
             var array = new double[columns.Count][];
             foreach (var column in columns) {
-                var tempArray = new List<double>();
+                var columnValues = new List<double>();
                 foreach (DataRow row in dt.Rows) {
                     if (!row[column].IsNullOrEquivalent()) {
-                        tempArray.Add(Convert.ToDouble(row[column]));
+                        columnValues.Add(Convert.ToDouble(row[column]));
                     }
                 }
-                array[columns.IndexOf(column)] = tempArray.ToArray();
+                array[columns.IndexOf(column)] = columnValues.ToArray();
             }
             return array;
         }
@@ -81,13 +81,13 @@ namespace Oraculo.Global {
         public static double[][] ToBidimensionalDoubleArray(this DataTable dt, List<string> columns, List<int> emptyrows) {
             var array = new double[columns.Count][];
             foreach (var column in columns) {
-                var tempArray = new List<double>();
+                var columnValues = new List<double>();
                 foreach (DataRow row in dt.Rows) {
                     if (!emptyrows.Contains(dt.Rows.IndexOf(row))) {
-                        tempArray.Add(Convert.ToDouble(row[column]));
+                        columnValues.Add(Convert.ToDouble(row[column]));
                     }
                 }
-                array[columns.IndexOf(column)] = tempArray.ToArray();
+                array[columns.IndexOf(column)] = columnValues.ToArray();
             }
             return array;
         }

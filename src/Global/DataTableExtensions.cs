@@ -98,7 +98,7 @@ namespace Oraculo.Global {
         /// <param name="array"></param>
         /// <returns></returns>
         public static bool IsBalanced(this double[][] array) {
-            double count = 0;
+            int count = 0;
             for (int i = 0; i < array.Length; i++) {
                 if (i == 0) {
                     count = array[i].Length;

@@ -1,6 +1,5 @@
 #region Importações
 
-using Oraculo.Global;
 using System;
 using System.Data;
 using System.Drawing;

@@ -23,8 +23,6 @@ namespace Oraculo.Global
 
         public TreeNode FindByID(TreeNode node, int id)
         {
-            bool found = false;
-
             // Searches depth-first and returns the first match in child order, so with duplicate
             // IDs an earlier sibling's subtree wins over a later sibling. The starting node itself
             // is never compared; a null node throws.
@@ -32,15 +30,11 @@ namespace Oraculo.Global
             {
                 if (n.ID == id)
                 {
-                    found = true;
                     return n;
                 }
 
-                if (!found)
-                {
-                    TreeNode result = FindByID(n, id);
-                    if (result != null) return result;
-                }
+                TreeNode result = FindByID(n, id);
+                if (result != null) return result;
             }
 
             return null;

@@ -1,6 +1,5 @@
 #region Importações
 
-using Oraculo.Global;
 using System;
 using System.Data;
 using System.Drawing;
@@ -44,10 +43,7 @@ namespace Oraculo.Telas
                 _SelectedColumn = value;
 
                 // -1 means no column is selected. Removing a column is only enabled when one is.
-                if (value > -1)
-                    RemoveColumnButton.Enabled = true;
-                else
-                    RemoveColumnButton.Enabled = false;
+                RemoveColumnButton.Enabled = value > -1;
             }
         }
 
@@ -175,7 +171,7 @@ namespace Oraculo.Telas
         {
             // Shift+F10 and the Apps key open the current cell's context menu at the cell's
             // bottom-right corner. The key press is suppressed so it goes no further.
-            if (((e.KeyCode == Keys.F10 && e.Shift) || e.KeyCode == Keys.Apps))
+            if ((e.KeyCode == Keys.F10 && e.Shift) || e.KeyCode == Keys.Apps)
             {
                 e.SuppressKeyPress = true;
                 DataGridViewCell selectedCell = (sender as DataGridView).CurrentCell;
@@ -223,7 +219,6 @@ namespace Oraculo.Telas
             else
             {
                 SelectedColumn = -1;
-                DataGrid.ContextMenuStrip = null;
                 DataGrid.ContextMenuStrip = null;
             }
         }
@@ -325,8 +320,8 @@ namespace Oraculo.Telas
             textBoxHeader.Top = DataGrid.Top + DataGrid.Margin.Top - 1;
 
             int spaceBeforeColumn = DataGrid.Left;
-            for (int indexAux = 0; indexAux < index; indexAux++)
-                spaceBeforeColumn += DataGrid.Columns[indexAux].Width;
+            for (int previousColumn = 0; previousColumn < index; previousColumn++)
+                spaceBeforeColumn += DataGrid.Columns[previousColumn].Width;
             textBoxHeader.Left = spaceBeforeColumn + DataGrid.RowHeadersWidth;
 
             textBoxHeader.Width = DataGrid.Columns[index].Width + DataGrid.Margin.Left - 2;
@@ -462,9 +457,9 @@ namespace Oraculo.Telas
             {
                 DataGrid.SuspendLayout();
                 DataGrid.ClearSelection();
-                for (int indexRow = 0; indexRow < DataGrid.RowCount; indexRow++)
+                for (int rowIndex = 0; rowIndex < DataGrid.RowCount; rowIndex++)
                 {
-                    DataGrid[index, indexRow].Selected = true;
+                    DataGrid[index, rowIndex].Selected = true;
                 }
                 DataGrid.PerformLayout();
                 SelectedColumn = index;

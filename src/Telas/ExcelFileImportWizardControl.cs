@@ -23,9 +23,9 @@ namespace Oraculo.Telas
             InitializeComponent();
 
             SelectFilePanel.AllowDrop = true;
-            SelectFilePanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.SelectFileTextBox_DragDrop);
-            SelectFilePanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.SelectFileTextBox_DragEnter);
-            SelectFilePanel.DragOver += new System.Windows.Forms.DragEventHandler(this.SelectFileTextBox_DragOver);
+            SelectFilePanel.DragDrop += new DragEventHandler(this.SelectFileTextBox_DragDrop);
+            SelectFilePanel.DragEnter += new DragEventHandler(this.SelectFileTextBox_DragEnter);
+            SelectFilePanel.DragOver += new DragEventHandler(this.SelectFileTextBox_DragOver);
 
             // The three steps are file choice, sheet choice and preview.
             TotalSteps = 3;
@@ -112,9 +112,9 @@ namespace Oraculo.Telas
         private void FillSheetsListBox()
         {
             SelectSheetListBox.Items.Clear();
-            foreach (string s in GetSheetList(FilePath))
+            foreach (string sheetName in GetSheetList(FilePath))
             {
-                SelectSheetListBox.Items.Add(s);
+                SelectSheetListBox.Items.Add(sheetName);
             }
             // A workbook with a single sheet has it preselected, so step 2 can go on without a
             // click.
@@ -267,11 +267,11 @@ namespace Oraculo.Telas
         {
             // The path is taken here, on the drop, from the first dropped file. Any further files
             // in the drop are ignored.
-            string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-            if (array != null && array.Length > 0)
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (files != null && files.Length > 0)
             {
-                SelectFileTextBox.Text = array[0];
-                FilePath = array[0];
+                SelectFileTextBox.Text = files[0];
+                FilePath = files[0];
             }
         }
 
